@@ -1,0 +1,33 @@
+using Installerific.Logic.BuildTasks.CommonTasks;
+using Installerific.Logic.Entities;
+using System.IO;
+
+namespace Installerific.Logic.BuildTasks.Chocolatey
+{
+    public class PushChocolateyPackageLogic : IBuildTask
+    {
+        public string Message { get { return "Pushing package to Chocolatey"; } }
+
+        public bool PerformTask(ProjectInfo info, IBuildParms parms)
+        {
+            var packageDirectory = Util.GetPackageDirectory(info);
+            var sourceDirectory = Path.Combine(packageDirectory, "source");
+
+            Directory.CreateDirectory(sourceDirectory);
+
+            var files = Directory.GetFiles(Util.GetPackageDirectory(info), "*.nu");
+
+            if (files.Length == 0)
+                throw new FileNotFoundException($"Could not locate the package folder in {Util.GetPackageDirectory(info)}");
+
+            var result = string.Format("push \"{0}\" -s {1} -k {2} -f -v", files[0], sourceDirectory, info.ChocolateyInfo.ApiKey);
+
+            parms.LogMessage(result);
+
+            ChocolateyUtil.RunProcess(ChocolateyUtil.GetChocolateyExePath(), result);
+
+            return true;
+        }
+
+    }
+}

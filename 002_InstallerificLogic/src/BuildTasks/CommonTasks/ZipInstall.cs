@@ -1,0 +1,36 @@
+using System.IO;
+using Installerific.Logic.Entities;
+using Ionic.Zip;
+
+namespace Installerific.Logic.BuildTasks.CommonTasks
+{
+    /// <summary>
+    /// Create a zip of all the output for an installer
+    /// </summary>
+    public class ZipInstall : IBuildTask
+    {
+        public string Message => "Building chocolatey package";
+
+        public bool PerformTask(ProjectInfo info, IBuildParms parms)
+        {
+            var dir = Util.GetInstallDirectory(info);
+
+            using (var zipFile = new ZipFile())
+            {
+                var allFiles = Directory.GetFiles(dir, "*.*", SearchOption.TopDirectoryOnly);
+
+                foreach (var file in allFiles)
+                {
+                    zipFile.AddFile(file, string.Empty);
+                }
+
+                var filename = ReplaceTagLogic.ReplaceTags(info, Util.GetExecutableName(info) + BuildWindowsDefaults.ZipExtension);
+
+                //Save it
+                zipFile.Save(Path.Combine(dir, filename as string));
+            }
+
+            return true;
+        }
+    }
+}

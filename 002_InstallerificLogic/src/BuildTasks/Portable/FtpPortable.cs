@@ -1,0 +1,118 @@
+using System;
+using KellermanSoftware.NetFtpLibrary;
+using System.IO;
+using Installerific.Logic.BuildTasks.Chocolatey;
+using Installerific.Logic.BuildTasks.CommonTasks;
+using Installerific.Logic.BuildTasks.WindowsInstall;
+using Installerific.Logic.Entities;
+using Newtonsoft.Json;
+
+namespace Installerific.Logic.BuildTasks.Portable
+{
+    public class FtpPortable : IBuildTask
+    {
+        [System.Security.SecuritySafeCritical]
+        static FtpPortable()
+        {
+            WindowsInstall.CopyBaseInstallToUninstaller.Ⴀ();
+        }
+
+        public string Message => MsBuildParms.Ⴀ(9L, 5, typeof(ConfigLogic), 438029351);
+
+        public bool PerformTask(ProjectInfo info, IBuildParms parms)
+        {
+            IDisposable ftpObj = null;
+
+            _context.Ⴐ = (IBuildParms)parms;
+            _context.Ⴃ = (ProjectInfo)info;
+
+            if (string.IsNullOrWhiteSpace(info.PortableInfo.FtpInfo.UserName))
+            {
+                parms.LogMessage(CommonTasks.InitializeAppDirectory.Ⴍ(1L, null, 0, 1280300573));
+                return true;
+            }
+
+            if (string.IsNullOrWhiteSpace(info.PortableInfo.FtpInfo.Host))
+            {
+                parms.LogMessage(CommonTasks.InitializeAppDirectory.Ⴍ(1L, null, 0, 1280300573));
+                return true;
+            }
+
+            ftpObj = LibraryFactory.Ftp;
+#pragma warning disable 612
+            ((FTP)ftpObj).Host = info.PortableInfo.FtpInfo.Host;
+#pragma warning restore 612
+            ((FTP)ftpObj).Username = info.PortableInfo.FtpInfo.UserName;
+            ((FTP)ftpObj).Password = info.PortableInfo.FtpInfo.Password;
+            ((FTP)ftpObj).CustomLogger += new FTP.CustomLoggerEventHandler(Ftp_CustomLogger);
+            
+            if (info.PortableInfo.FtpInfo.EnableSSL)
+            {
+                Defaults.Ⴀ <FTP> ((FTP)ftpObj, true, '\u0379', 860);
+            }
+
+            ((FTP)ftpObj).Connect();
+
+            UploadInstaller(info, (FTP)ftpObj);
+
+            
+            var ver = CreateAutoUpdateFile();
+
+            UploadAutoUpdateFile((FTP)ftpObj, ver);
+
+            ((FTP)ftpObj).Disconnect();
+
+            return true;
+        }
+
+        private void UploadAutoUpdateFile(FTP ftp, string ver)
+        {
+            _context.Ⴐ.LogMessage(Defaults.Ⴍ(ver, 10L, 8, 102437428));
+
+            if (BuildTasks.CommonTasks.CopyProjectJson.Ⴐ<string>(_context.Ⴃ.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
+            {
+                _context.Ⴐ.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535711, 1L, 3));
+                return;
+            }
+
+            ftp.UploadFile(ver, _context.Ⴃ.PortableInfo.FtpInfo.AutoUpdateFtpPath);
+        }
+
+        private string CreateAutoUpdateFile()
+        {
+            _context.Ⴐ.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535612, 14L, 0));
+
+            var obj = new AutoUpdate();
+            obj.DownloadUrl = _context.Ⴃ.PortableInfo.PortableDownloadUrl;
+            obj.FileVersion = _context.Ⴃ.FileVersion;
+
+            var filePackageJson = WindowsInstall.CopyIconToUninstaller.Ⴍ<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
+
+            System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.Ⴄ<object>(obj, Formatting.Indented, '\u0378', '͙'));
+
+            return filePackageJson;
+        }
+
+        private void UploadInstaller(ProjectInfo info, FTP ftpObj)
+        {
+            _context.Ⴐ.LogMessage(MsBuildParms.Ⴀ(14L, 1, typeof(RenameProjectToUninstall), 438029612));
+            var content = ReplaceTagLogic.ReplaceTags(_context.Ⴃ, WindowsInstall.AppManifestLogic.Ⴗ<string, string, string>(_context.Ⴃ.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
+            var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
+
+            ftpObj.UploadFile(filePath, _context.Ⴃ.PortableInfo.FtpInfo.AppFtpPath);
+        }
+        
+        private void Ftp_CustomLogger(object sender, string value)
+        {
+            _context.Ⴐ.LogMessage(value);
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴄ<T>(T exception, int key1, int key2) where T : Exception
+        {
+            return exception.Message;
+        }
+
+        private Ⴍ.ႭႭ.Ⴀ _context = new Ⴍ.ႭႭ.Ⴀ();
+    }
+}

@@ -1,0 +1,11 @@
+namespace Installerific.Logic.Entities
+{
+    public enum FileSystemActionCategory
+    {
+        DirectoriesToMove,
+
+        FilesToMove,
+
+        RestoreDirectoryOnInstall
+    }
+}

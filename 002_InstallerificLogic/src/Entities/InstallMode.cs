@@ -1,0 +1,9 @@
+namespace Installerific.Logic.Entities
+{
+    public enum InstallMode
+    {
+        Portable,
+        Chocolatey,
+        Windows
+    }
+}

@@ -1,0 +1,7 @@
+namespace Installerific.Logic.Entities
+{
+    public enum RegistryActionCategory
+    {
+        SetRegistryItem
+    }
+}

@@ -1,0 +1,10 @@
+namespace Installerific.Logic.Entities
+{
+    public enum ShortcutType
+    {
+        Desktop,
+        StartMenu,
+        TaskBar,
+        PinToStartMenu
+    }
+}

@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text.RegularExpressions;
+using Ⴍ;
+
+namespace Installerific.Logic.Helpers
+{
+    internal sealed class ShortcutSetupContext
+    {
+        private LogicHelper helper;
+        private Installerific.Logic.SetupShortcutsLogic.Ⴀ values = new Installerific.Logic.SetupShortcutsLogic.Ⴀ();
+
+        public ShortcutSetupContext()
+        {
+        }
+
+        [System.Security.SecuritySafeCritical]
+        static ShortcutSetupContext()
+        {
+            Installerific.Logic.BuildTasks.WindowsInstall.CopyBaseInstallToUninstaller.Ⴀ();
+        }
+
+        public ႭႭ Settings
+        {
+            get
+            {
+                return values.Ⴅ;
+            }
+            set
+            {
+                values.Ⴅ = value;
+            }
+        }
+
+        public List<ႭႠ> Items
+        {
+            get
+            {
+                return values.Ⴐ;
+            }
+            set
+            {
+                values.Ⴐ = value;
+            }
+        }
+
+        public List<RegistryEntry> RegistryEntries
+        {
+            get
+            {
+                return values.Ⴈ;
+            }
+            set
+            {
+                values.Ⴈ = value;
+            }
+        }
+
+        public LogicHelper Helper
+        {
+            get
+            {
+                return helper;
+            }
+            set
+            {
+                helper = value;
+            }
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static Match GetMatch<T0>(T0 matches, int index, int key, short selector) where T0 : MatchCollection
+        {
+            if ((selector ^ key) - 7 != 0)
+            {
+                return null;
+            }
+
+            return matches[index];
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static void SetProxy<T0, T1>(T0 client, T1 proxy, short selector, int key) where T0 : WebClient where T1 : IWebProxy
+        {
+            if ((selector ^ key) - 107 == 0)
+            {
+                client.Proxy = proxy;
+            }
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static int IndexOfText<T0, T1>(T0 text, T1 value, StringComparison comparison, char selector, char key) where T0 : class where T1 : class
+        {
+            if ((key ^ selector) - 12 != 0)
+            {
+                return 0;
+            }
+
+            return ((string)(object)text).IndexOf((string)(object)value, comparison);
+        }
+    }
+}

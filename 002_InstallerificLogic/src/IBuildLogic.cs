@@ -1,0 +1,9 @@
+using Installerific.Logic.Entities;
+
+namespace Installerific.Logic
+{
+    public interface IBuildLogic
+    {
+        bool Build(ProjectInfo info, IBuildParms parms);
+    }
+}

@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.IO;
+using Installerific.Logic.BuildTasks.Chocolatey;
+using Installerific.Logic.BuildTasks.CommonTasks;
+using Installerific.Logic.BuildTasks.WindowsInstall;
+using Installerific.Logic.Entities;
+
+namespace Installerific.Logic
+{
+    public class SetupShortcutsLogic
+    {
+        private readonly CopyProjectJson.Ⴅ _project;
+        private readonly string _previousExePath;
+
+        public SetupShortcutsLogic(ProjectInfo info, string previousExe)
+        {
+            _project = new CopyProjectJson.Ⴅ
+            {
+                Ⴗ = info
+            };
+            _previousExePath = previousExe;
+        }
+
+        public void SetupShortcuts()
+        {
+            _project.Ⴗ.EnsureChildren();
+            AddDefaultShortcuts(_project.Ⴗ.ChocolateyInfo.ChocolateyShortcuts);
+            AddDefaultShortcuts(_project.Ⴗ.WindowsInfo.WindowsShortcuts);
+        }
+
+        private void AddDefaultShortcuts(List<Shortcut> shortcuts)
+        {
+            if (!CopyProjectJson.Ⴐ<string>(_previousExePath, 498, 433))
+            {
+                shortcuts.Clear();
+            }
+            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 903, 'έ');
+            shortcuts.Add(new Shortcut
+            {
+                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.Desktop, 'ξ', 909),
+                Name = _project.Ⴗ.ProductName,
+                Description = _project.Ⴗ.ProductName,
+                FilePath = icon,
+                IconPath = icon
+            });
+            shortcuts.Add(new Shortcut
+            {
+                ShortcutFolder = GetShortcutFolder(),
+                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.StartMenu, 'Ά', 949),
+                Name = _project.Ⴗ.ProductName,
+                Description = _project.Ⴗ.ProductName,
+                FilePath = icon,
+                IconPath = icon
+            });
+            AddExeShortcuts(shortcuts);
+        }
+
+        private string GetShortcutFolder()
+        {
+            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.Author, 874, '́'), 725, '˹');
+            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.ProductName, 951, 'Μ'), 339, 'ſ');
+            return CopyProjectJson.Ⴐ<string>(authorName, 966, 901)
+                ? CopyProjectJson.Ⴐ<string>(productName, 200, 139)
+                    ? string.Empty
+                    : productName
+                : CopyProjectJson.Ⴐ<string>(authorName, 836, 775) && !CopyProjectJson.Ⴐ<string>(productName, 771, 832)
+                    ? _project.Ⴗ.ProductName
+                    : !CopyProjectJson.Ⴐ<string>(authorName, 944, 1011)
+                        ? CopyProjectJson.Ⴐ<string>(productName, 632, 571)
+                            ? _project.Ⴗ.Author
+                            : productName
+                        : _project.Ⴗ.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
+                            ? productName
+                            : authorName + SearchReplaceProject.Ⴓ(820537020, 6L, 4) + productName;
+        }
+
+        private void AddExeShortcuts(List<Shortcut> shortcuts)
+        {
+            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 996, 'ώ');
+            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Ⴗ.EXELocation, 798, '̭');
+            string[] searchPatterns =
+            {
+                Defaults.Ⴍ(null, 6L, 3, 102440871),
+                MsBuildParms.Ⴀ(14L, 7, typeof(ConfigSettings), 438027459),
+                InitializeAppDirectory.Ⴍ(4L, null, 5, 1280299016)
+            };
+            List<string> matches = new List<string>();
+            foreach (string searchPattern in searchPatterns)
+            {
+                matches.AddRange(ZipInstall.Ⴍ<string, string>(exeFolder, searchPattern, SearchOption.AllDirectories, 178, 204));
+            }
+            foreach (string match in matches)
+            {
+                string matchingExeLocation = CopyIconToUninstaller.Ⴍ<string>(match, 383, 'ŕ');
+                //Filter our results
+                if (!RenameProjectToUninstall.Ⴃ<string, string>(matchingExeLocation, mainExe, 42, '_') &&
+                    (!RenameProjectToUninstall.Ⴃ<string, string>(global::Ⴍ.ႭႷ.Ⴓ<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
+                     !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(global::Ⴍ.ႭႣ), 438029612), 'Œ', 281)))
+                {
+                    string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');
+                    string relativePath = ProjectLogic.ႨႳ<string>(match, GatherFileStatistics.Ⴈ<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
+                    shortcuts.Add(new Shortcut
+                    {
+                        ShortcutFolder = GetShortcutFolder(),
+                        ShortcutType = ShortcutType.StartMenu.ToString(),
+                        Name = name,
+                        Description = name,
+                        FilePath = relativePath,
+                        IconPath = relativePath
+                    });
+                }
+            }
+        }
+
+        [System.Security.SecuritySafeCritical]
+        static SetupShortcutsLogic()
+        {
+            CopyBaseInstallToUninstaller.Ⴀ();
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller;
+
+namespace Ⴍ
+{
+    internal sealed class UninstallerJsonFileView
+    {
+        internal sealed class BuildContext
+        {
+            internal Installerific.Logic.IBuildParms BuildParms;
+
+            internal Installerific.Logic.Entities.ProjectInfo Project;
+
+            internal BuildContext()
+            {
+            }
+        }
+
+        private Ⴃ _values;
+
+        public string FirstValue
+        {
+            get => _values.Ⴀ;
+            set => _values.Ⴀ = value;
+        }
+
+        public string SecondValue
+        {
+            get => _values.Ⴗ;
+            set => _values.Ⴗ = value;
+        }
+
+        public string ThirdValue
+        {
+            get => _values.Ⴐ;
+            set => _values.Ⴐ = value;
+        }
+
+        internal static long GetSumOfFileSizeForPath<TPath>(TPath path, int key, int check) where TPath : class
+        {
+            if ((check ^ key) - 96 != 0)
+            {
+                return 6L;
+            }
+
+            return KellermanSoftware.Common.FileUtil.GetSumOfFileSizeForPath((string)(object)path);
+        }
+    }
+}

@@ -1,0 +1,212 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Web;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using KellermanSoftware.Common;
+
+namespace CyreVan
+{
+    /// <summary>
+    /// Interaction logic for ErrorWindow.xaml
+    /// </summary>
+    public partial class ErrorWindow : Window
+    {
+        #region Instance and Private Fields
+
+        private readonly ErrorReproduceInfo _m_Info = new ErrorReproduceInfo();
+        private readonly ErrorInformation _m_ErrorInformation;
+        #endregion
+
+        public ErrorWindow(ErrorInformation errorInformation)
+        {
+            InitializeComponent();
+
+            // While this window is open, GuiException shows errors in a message box; every closing
+            // path resets the flag.
+            GuiException.MessageBoxErrorHandler = true;
+            _m_ErrorInformation = errorInformation;
+
+            GuiUtility.HideWaitCursor();
+            this.DataContext = _m_Info;
+            // Details bind to the error itself, while the input fields bind to _m_Info.
+            DetailsExpander.DataContext = errorInformation;
+        }
+
+        protected override void OnClosing(CancelEventArgs e)
+        {
+            base.OnClosing(e);
+            GuiException.MessageBoxErrorHandler = false;
+        }
+
+        private void LaunchNotepad(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                GuiUtility.SaveTextAndOpen(_m_ErrorInformation.GetNotepadMessage());
+            }
+            catch (Exception ex)
+            {
+                GuiException.HandleException(ex);
+            }
+        }
+
+        private void SendByEmailButton_Click(object sender, RoutedEventArgs e)
+        {
+            // Validation stays off until Send is pressed, so empty fields show no errors while the
+            // user is still typing.
+            _m_Info.IsValidationEnabled = true;
+
+            // UpdateSource forces validation even for fields the user never edited, which
+            // Validation.GetHasError then reflects.
+            BindingExpression stepsBinding = StepsTextBox.GetBindingExpression(TextBox.TextProperty);
+            stepsBinding.UpdateSource();
+
+            BindingExpression emailBinding = EmailTextBox.GetBindingExpression(TextBox.TextProperty);
+            emailBinding.UpdateSource();
+
+            if (Validation.GetHasError(StepsTextBox) || Validation.GetHasError(EmailTextBox))
+                return;
+
+            _m_ErrorInformation.Steps = _m_Info.ReproduceSteps;
+
+            // Web first when a default URL opens, otherwise the mail client. A failed web send has
+            // already opened the mail link, so returning keeps the window open; the same holds
+            // after the MAPI fallback.
+            if (GuiUtility.TryOpenDefaultUrl(false))
+            {
+                if (!SendByWebRequest())
+                    return;
+            }
+            else if (!OutlookEmail())
+            {
+                ManualEmail(_m_ErrorInformation.GetManualEmailMessage());
+                return;
+            }
+
+            GuiException.MessageBoxErrorHandler = false;
+            Close();
+        }
+
+        private void SaveToFileButton_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                // "Don't Send" removes the screenshot and event-log files meant as attachments;
+                // the window closes even if a delete throws.
+                if (File.Exists(_m_ErrorInformation.ScreenShot))
+                    File.Delete(_m_ErrorInformation.ScreenShot);
+
+                if (File.Exists(_m_ErrorInformation.EventLogText))
+                    File.Delete(_m_ErrorInformation.EventLogText);
+
+                GuiException.MessageBoxErrorHandler = false;
+                Close();
+            }
+            catch (Exception ex)
+            {
+                GuiException.HandleException(ex);
+                // Closing after handling keeps the error window from staying open on a failed
+                // cleanup.
+                Close();
+            }
+
+        }
+
+        private bool SendByWebRequest()
+        {
+            try
+            {
+                WebRequest request = WebRequest.Create(GenerateUrl());
+                // Only success or an exception matters; the response body is not read.
+                request.GetResponse();
+
+                return true;
+            }
+            catch (Exception ex)
+            {
+                //catch all exceptions as we do not want this class to
+                //handle any exceptions because it is the error handler
+                GuiException.HandleException(ex);
+
+                //send this message after the exception was handled above
+                ManualEmail(_m_ErrorInformation.GetManualEmailMessage());
+                return false;
+            }
+        }
+
+        private string GenerateUrl()
+        {
+            const string url = "http://www.support-site.example/emailme.aspx";
+
+            StringBuilder sb = new StringBuilder();
+            sb.Append(url);
+
+            // Each value is URL-encoded so that spaces, '&' or '=' in the steps or message cannot
+            // split the query string.
+            sb.AppendFormat("?Email={0}", HttpUtility.UrlEncode(_m_Info.Email));
+            sb.AppendFormat("&ProgramName={0}", HttpUtility.UrlEncode(_m_ErrorInformation.ProgramName));
+            sb.AppendFormat("&Version={0}", HttpUtility.UrlEncode(_m_ErrorInformation.Version));
+            sb.AppendFormat("&License={0}", HttpUtility.UrlEncode(_m_ErrorInformation.License));
+            sb.AppendFormat("&Steps={0}", HttpUtility.UrlEncode(_m_ErrorInformation.Steps));
+            sb.AppendFormat("&Message={0}", HttpUtility.UrlEncode(_m_ErrorInformation.GUIException.Message));
+
+            return sb.ToString();
+        }
+
+        private bool OutlookEmail()
+        {
+            try
+            {
+                string subject = string.Concat("Error Report: ", _m_ErrorInformation.ProgramName);
+
+                // Steps are copied here too, so the XML body carries the user's text.
+                _m_ErrorInformation.Steps = _m_Info.ReproduceSteps;
+
+                var mapi = new Win32Mapi.Mapi();
+                mapi.AddRecip(string.Empty, _m_ErrorInformation.SupportEmail, false);
+                // Both files go out as attachments alongside the XML report.
+                mapi.Attach(_m_ErrorInformation.ScreenShot);
+                mapi.Attach(_m_ErrorInformation.EventLogText);
+                mapi.Send(subject, _m_ErrorInformation.GetXMLMessage());
+                return true;
+            }
+            catch (Exception ex)
+            {
+                //catch all exceptions as we do not want the error handler to handle 
+                //any exceptions because it is the error handler
+                GuiException.HandleException(ex);
+                return false;
+            }
+        }
+
+        private bool ManualEmail(string info)
+        {
+            try
+            {
+                Process.Start(info);
+                return true;
+            }
+            catch
+            {
+                // Each failed start drops the last 10 characters and retries, so a 2005-character
+                // link is retried at 1995, then 1985, and so on; at 10 characters or fewer it
+                // gives up and returns false.
+                if (info.Length > 10)
+                {
+                    //This will fail if the message is too long so we will truncate the
+                    //message and call ourself recursively
+                    return ManualEmail(StringUtil.Left(info, info.Length - 10));
+                }
+
+                return false;
+            }
+        }
+    }
+
+}
