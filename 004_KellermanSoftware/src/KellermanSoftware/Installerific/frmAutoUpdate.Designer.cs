@@ -38,7 +38,7 @@ namespace KellermanSoftware.Installerific
 
             try
             {
-                string contents = global::Installerific.Logic.WebUtilInstallerific.DownloadWebPage(txtAutoUpdateURL.Text);
+                string contents = global::Installerific.Logic.WebUtil.DownloadWebPage(txtAutoUpdateURL.Text);
 
                 try
                 {
@@ -51,7 +51,7 @@ namespace KellermanSoftware.Installerific
                         return;
                     }
 
-                    if (!global::Installerific.Logic.WebUtilInstallerific.WebPageExists(auto.DownloadUrl))
+                    if (!global::Installerific.Logic.WebUtil.WebPageExists(auto.DownloadUrl))
                     {
                         string message = "File DownloadUrl does not exist: " + auto.DownloadUrl;
                         epValidation.SetError(txtAutoUpdateURL.TextBox, message);
@@ -130,7 +130,7 @@ namespace KellermanSoftware.Installerific
                 return;
             }
 
-            if (!global::Installerific.Logic.WebUtilInstallerific.WebPageExists(txtDownloadURL.Text))
+            if (!global::Installerific.Logic.WebUtil.WebPageExists(txtDownloadURL.Text))
             {
                 epValidation.SetError(txtDownloadURL, "Download URL does not exist");
                 return;

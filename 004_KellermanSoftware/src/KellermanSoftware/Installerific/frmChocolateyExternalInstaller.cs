@@ -139,7 +139,7 @@ namespace KellermanSoftware.Installerific
             // out for a link that is already rejected.
             if (verified)
             {
-                if (!WebUtilInstallerific.WebPageExists(txtInstallerUrl.Text))
+                if (!WebUtil.WebPageExists(txtInstallerUrl.Text))
                 {
                     epValidation.SetError(txtInstallerUrl, "URL does not exist");
                     verified = false;
@@ -147,7 +147,7 @@ namespace KellermanSoftware.Installerific
 
                 if (!string.IsNullOrEmpty(txtInstallerUrl64Bit.Text))
                 {
-                    if (!WebUtilInstallerific.WebPageExists(txtInstallerUrl64Bit.Text))
+                    if (!WebUtil.WebPageExists(txtInstallerUrl64Bit.Text))
                     {
                         epValidation.SetError(txtInstallerUrl64Bit, "URL does not exist");
                         verified = false;

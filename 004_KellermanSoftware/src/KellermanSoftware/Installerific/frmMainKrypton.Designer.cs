@@ -439,7 +439,7 @@ namespace KellermanSoftware.Installerific
             // 
             // images
             // 
-            this.images.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("images.ImageStream")));
+            this.images.Images.AddRange(global::KellermanSoftware.Installerific.Properties.Resources.BlankImages(24));
             this.images.TransparentColor = System.Drawing.Color.Transparent;
             this.images.Images.SetKeyName(0, "ClosedFolder16x16.png");
             this.images.Images.SetKeyName(1, "OpenFolder16x16.png");
@@ -477,7 +477,7 @@ namespace KellermanSoftware.Installerific
             this.ClientSize = new System.Drawing.Size(1008, 675);
             this.Controls.Add(this.splitMain);
             this.Controls.Add(this.ribbonMain);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = global::KellermanSoftware.Installerific.Properties.Resources.Installerific;
             this.Name = "frmMainKrypton";
             this.Text = "Installerific";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMainKrypton_FormClosing);

@@ -538,7 +538,7 @@ namespace KellermanSoftware.Installerific
 
         private void btnBuildWindowsInstall_Click(object sender, EventArgs e)
         {
-            _info.InstallMode = InstallMode.WindowsApplication;
+            _info.InstallMode = InstallMode.Windows;
             _projectLogic.SaveProject(_info);
 
             var frm = new frmProgressDialog(_info) { ShouldUpdateFileVersion = true };

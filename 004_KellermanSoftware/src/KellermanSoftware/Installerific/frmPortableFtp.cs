@@ -1,7 +1,6 @@
 using System;
 using System.Security.Authentication;
 using System.Windows.Forms;
-using Common = KellermanSoftware.Common.Validation;
 using ComponentFactory.Krypton.Toolkit;
 using Installerific.Logic;
 using Installerific.Logic.Entities;
@@ -10,6 +9,8 @@ using KellermanSoftware.NetFtpLibrary;
 // ReSharper disable once CheckNamespace
 namespace KellermanSoftware.Installerific
 {
+    using Common = KellermanSoftware.Common.Validation;
+
     public partial class frmPortableFtp : KryptonForm, ISubForm
     {
         private readonly ProjectInfo _info;

@@ -7,7 +7,7 @@ using Installerific.Logic;
 using Installerific.Logic.Entities;
 using Microsoft.Win32;
 
-namespace TortaliaSoftware.Installerific
+namespace KellermanSoftware.Installerific
 {
     /// <summary>
     /// Sub-form for launch actions. The grids edit the project's action lists in place, while the

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Installerific.Logic;
 using Installerific.Logic.Entities;
-using TortaliaSoftware.Installerific.Properties;
+using KellermanSoftware.Installerific.Properties;
 
-namespace TortaliaSoftware.Installerific
+namespace KellermanSoftware.Installerific
 {
     public class frmLicensing : KryptonForm, ISubForm
     {
