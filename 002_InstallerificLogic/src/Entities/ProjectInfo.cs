@@ -400,7 +400,7 @@ namespace Installerific.Logic.Entities
                     z = z.Replace(zz.ToString(), string.Empty);
                 }
 
-                return z;
+                return z + ".Installerific.json";
             }
         }
 

@@ -388,7 +388,7 @@ namespace KellermanSoftware.Installerific
             treeNode22.Name = "nodeMoreFlashDriveApps";
             treeNode22.SelectedImageIndex = 17;
             treeNode22.Text = "More Flash Drive Apps";
-            treeNode23.Name = "Node0";
+            treeNode23.Name = "Node23";
             treeNode23.Text = "Portable";
             treeNode24.ImageIndex = 19;
             treeNode24.Name = "nodeChocolateyApplicationInformation";
@@ -410,7 +410,7 @@ namespace KellermanSoftware.Installerific
             treeNode28.Name = "nodeChocolateyExternalInstaller";
             treeNode28.SelectedImageIndex = 23;
             treeNode28.Text = "Chocolatey External Installer";
-            treeNode29.Name = "Node0";
+            treeNode29.Name = "Node29";
             treeNode29.Text = "Chocolatey";
             treeNode30.ImageIndex = 20;
             treeNode30.Name = "nodeWindowsApplicationInformation";
@@ -424,7 +424,7 @@ namespace KellermanSoftware.Installerific
             treeNode32.Name = "nodeWindowsFTP";
             treeNode32.SelectedImageIndex = 10;
             treeNode32.Text = "FTP";
-            treeNode33.Name = "Node0";
+            treeNode33.Name = "Node33";
             treeNode33.Text = "Windows";
             this.treeMain.Nodes.AddRange(new System.Windows.Forms.TreeNode[] {
             treeNode5,

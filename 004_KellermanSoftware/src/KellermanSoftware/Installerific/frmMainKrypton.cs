@@ -26,6 +26,7 @@ namespace KellermanSoftware.Installerific
         private string _formCaption;
         private string _companyName;
         private int _trialDays;
+        private bool _buildOnLoad;
 
         public frmMainKrypton()
         {
@@ -38,12 +39,13 @@ namespace KellermanSoftware.Installerific
             InitializeComponent();
             InitializeVariables();
 
-            // In Chocolatey mode the project is loaded, shown and built straight away, without the
-            // user opening it.
+            // In Chocolatey mode the project is loaded and shown straight away, without the user
+            // opening it, and built in Load once the license check has passed.
             if (InstallMode.Chocolatey == mode)
             {
                 //load the file
                 _info = _projectLogic.LoadProject(projectFile);
+                _info.InstallMode = mode;
 
                 SetDefaultApiUrl(_info);
 
@@ -57,9 +59,7 @@ namespace KellermanSoftware.Installerific
                 this.ShowSubForm("nodeProductInformation", true);
                 this.EnableControls(true);
 
-                // ShowDialog blocks here until the build dialog closes.
-                var frm = new frmProgressDialog(_info) {ShouldUpdateFileVersion = true};
-                frm.ShowDialog(this);
+                _buildOnLoad = true;
             }
         }
 
@@ -598,6 +598,7 @@ namespace KellermanSoftware.Installerific
                     if (lib.CheckLicense() == false)
                     {
                         Application.Exit();
+                        return;
                     }
 
                     if (lib.LicensedUser == true)
@@ -612,6 +613,13 @@ namespace KellermanSoftware.Installerific
                     _trialMode = false;
                 }
                 SetFormCaption(String.Empty);
+
+                // ShowDialog blocks here until the build dialog closes.
+                if (_buildOnLoad)
+                {
+                    var frm = new frmProgressDialog(_info) {ShouldUpdateFileVersion = true};
+                    frm.ShowDialog(this);
+                }
             }
             catch (Exception ex)
             {

@@ -58,8 +58,8 @@ namespace KellermanSoftware.Installerific
             info.PortableInfo.PortableAutoUpdateUrl = txtAutoUpdateURL.Text;
             info.PortableInfo.FtpInfo.AppFtpPath = txtPortableAppPath.Text;
             info.PortableInfo.FtpInfo.EnableSSL = chkEnableSSL.Checked;
-            if(!string.IsNullOrEmpty(cboSslProtocol.SelectedText))
-                info.PortableInfo.FtpInfo.SslProtocol = (SslProtocols) Enum.Parse(typeof(SslProtocols), cboSslProtocol.SelectedText);
+            if(!string.IsNullOrEmpty(cboSslProtocol.Text))
+                info.PortableInfo.FtpInfo.SslProtocol = (SslProtocols) Enum.Parse(typeof(SslProtocols), cboSslProtocol.Text);
 
             //Save the actual windows values
             _info.CopyFromPortableToWindowsFtp();            

@@ -56,9 +56,11 @@ namespace KellermanSoftware.Installerific
                 // browse compares against the file chosen last time.
                 _originalExeLocation = _info.EXELocation;
                 
-                // IsLoading is false here, so each assignment in FillFormFromInfo writes back into
-                // _info; the values already match, so nothing changes.
+                // IsLoading stops each assignment in FillFormFromInfo from writing the old box
+                // contents back over the values just read.
+                IsLoading = true;
                 FillFormFromInfo(_info);
+                IsLoading = false;
                 // The path now comes from the dialog, so any earlier "required" error on this box
                 // is cleared.
                 epValidation.SetError(txtExecutableLocation, string.Empty);
