@@ -1,0 +1,138 @@
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Navigation;
+using Microsoft.Phone.Controls;
+using Microsoft.Phone.Shell;
+using Bucket_List.ViewModels;
+
+namespace Bucket_List
+{
+	public partial class App : Application
+	{
+		private static MainViewModel viewModel;
+
+		/// <summary>
+		///  The view model of the goal list, created with the goals from the store on first use.
+		/// </summary>
+		public static MainViewModel ViewModel
+		{
+			get
+			{
+				if (viewModel == null)
+					viewModel = new MainViewModel();
+				return viewModel;
+			}
+		}
+
+		/// <summary>
+		/// Provide easy access to the root frame of the Phone Application.
+		/// </summary>
+		/// <returns>The root frame of the Phone Application.</returns>
+		public PhoneApplicationFrame RootFrame { get; private set; }
+
+		/// <summary>
+		/// Constructor for the Application object.
+		/// </summary>
+		public App()
+		{
+			// Global handler for uncaught exceptions.
+			UnhandledException += Application_UnhandledException;
+
+			// Show graphics profiling information while debugging.
+			if (Debugger.IsAttached)
+			{
+				// Display the current frame rate counters.
+				Application.Current.Host.Settings.EnableFrameRateCounter = true;
+			}
+
+			// Standard Silverlight initialization
+			InitializeComponent();
+
+			// Phone-specific initialization
+			InitializePhoneApplication();
+		}
+
+		// Code to execute when the application is launching (eg, from Start)
+		// This code will not execute when the application is reactivated
+		private void Application_Launching(object sender, LaunchingEventArgs e)
+		{
+		}
+
+		// Code to execute when the application is activated (brought to foreground)
+		// This code will not execute when the application is first launched
+		private void Application_Activated(object sender, ActivatedEventArgs e)
+		{
+		}
+
+		// Code to execute when the application is deactivated (sent to background)
+		// This code will not execute when the application is closing
+		private void Application_Deactivated(object sender, DeactivatedEventArgs e)
+		{
+			// Keeps the selection and an open edit, so that the next start can reopen them.
+			Settings.Instance.Save();
+		}
+
+		// Code to execute when the application is closing (eg, user hit Back)
+		// This code will not execute when the application is deactivated
+		private void Application_Closing(object sender, ClosingEventArgs e)
+		{
+			Settings.Instance.Save();
+		}
+
+		// Code to execute if a navigation fails
+		private void RootFrame_NavigationFailed(object sender, NavigationFailedEventArgs e)
+		{
+			if (Debugger.IsAttached)
+			{
+				// A navigation has failed; break into the debugger
+				Debugger.Break();
+			}
+		}
+
+		// Code to execute on Unhandled Exceptions
+		private void Application_UnhandledException(object sender, ApplicationUnhandledExceptionEventArgs e)
+		{
+			if (Debugger.IsAttached)
+			{
+				// An unhandled exception has occurred; break into the debugger
+				Debugger.Break();
+			}
+		}
+
+		#region Phone application initialization
+
+		// Avoid double-initialization
+		private bool phoneApplicationInitialized;
+
+		// Do not add any additional code to this method
+		private void InitializePhoneApplication()
+		{
+			if (phoneApplicationInitialized)
+				return;
+
+			// Create the frame but don't set it as RootVisual yet; this allows the splash
+			// screen to remain active until the application is ready to render.
+			RootFrame = new PhoneApplicationFrame();
+			RootFrame.Navigated += CompleteInitializePhoneApplication;
+
+			// Handle navigation failures
+			RootFrame.NavigationFailed += RootFrame_NavigationFailed;
+
+			// Ensure we don't initialize again
+			phoneApplicationInitialized = true;
+		}
+
+		// Do not add any additional code to this method
+		private void CompleteInitializePhoneApplication(object sender, NavigationEventArgs e)
+		{
+			// Set the root visual to allow the application to render
+			if (RootVisual != RootFrame)
+				RootVisual = RootFrame;
+
+			// Remove this handler since it is no longer needed
+			RootFrame.Navigated -= CompleteInitializePhoneApplication;
+		}
+
+		#endregion
+	}
+}
