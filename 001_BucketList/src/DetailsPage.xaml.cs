@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using System.Windows.Navigation;
 using Microsoft.Phone.Controls;
@@ -18,7 +17,7 @@ namespace Bucket_List
 
 		#endregion
 
-		#region contructors
+		#region constructors
 
 		public DetailsPage()
 		{
