@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WPF_Demo
+{
+    public partial class App : Application
+    {
+    }
+}
