@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Security.Policy;
 using System.Net.Mail;
 
-using TortaliaSoftware.Common;
+using KellermanSoftware.Common;
 
 namespace CyreVan
 {

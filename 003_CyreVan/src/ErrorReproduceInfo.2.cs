@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using KellermanSoftware_Common_Classes;
+using KellermanSoftware.Common;
 using Microsoft.Win32;
 using System.Windows;
 using System.Xml.Serialization;

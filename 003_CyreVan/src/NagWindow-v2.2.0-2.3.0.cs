@@ -1,4 +1,4 @@
-using TortaliaSoftware.Common;
+using KellermanSoftware.Common;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Forms;

@@ -51,7 +51,7 @@ namespace GeneratedResources {
                 case 1:
                     return text.ToLower();
                 case 2:
-                    return TortaliaSoftware.Common.FileUtil.ExtractPath(text);
+                    return KellermanSoftware.Common.FileUtil.ExtractPath(text);
                 case 3:
                     return Path.GetFileNameWithoutExtension(text);
                 case 4:
@@ -61,7 +61,7 @@ namespace GeneratedResources {
                 case 6:
                     return Path.GetPathRoot(text);
                 case 7:
-                    return TortaliaSoftware.Common.SystemInfo.GetFreeSpace(text);
+                    return KellermanSoftware.Common.SystemInfo.GetFreeSpace(text);
                 default:
                     return null;
             }
@@ -72,7 +72,7 @@ namespace GeneratedResources {
         /// </summary>
         internal static bool WriteEventLogEntry<T0, T1>(T0 message, EventLogEntryType entryType, T1 source, int selectorA, short selectorB) where T0 : class where T1 : class {
             if ((selectorB ^ selectorA) - 69 == 0)
-                return TortaliaSoftware.Common.SimpleLog.LogToEventLog((string)(object)message, entryType, (string)(object)source);
+                return KellermanSoftware.Common.SimpleLog.LogToEventLog((string)(object)message, entryType, (string)(object)source);
 
             return false;
         }
