@@ -80,7 +80,7 @@ namespace CyreVan
                             if (string.IsNullOrEmpty(_data.ReproduceSteps))
                                 return "Reproduce Steps field required.";
 
-                            if (_data.ReproduceSteps.Length < 4)
+                            if (_data.ReproduceSteps.Trim().Length < 4)
                                 return "Reproduce Steps field must exceed 3 characters.";
                             break;
 

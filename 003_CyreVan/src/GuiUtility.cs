@@ -20,6 +20,11 @@ namespace CyreVan
 			Mouse.OverrideCursor = null;
 		}
 
+		internal static int RunProcess(string file, string arguments, ProcessWindowStyle windowStyle, bool waitForExit)
+		{
+			return KellermanSoftware.Common.ProcessUtil.Shell(file, arguments, windowStyle, waitForExit);
+		}
+
 		internal static string CaptureScreenshot()
 		{
 			// Returns the path of a new JPEG in the temp folder named with a fresh GUID, or null

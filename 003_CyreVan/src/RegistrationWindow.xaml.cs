@@ -11,6 +11,8 @@ namespace CyreVan
     /// </summary>
     public partial class RegistrationWindow : Window
     {
+        public static readonly RoutedCommand RegisterCommand = new RoutedCommand("Register", typeof(RegistrationWindow));
+
         private readonly RegistrationInfo ri;
         private ILicenseInterface licenseInterface;
 
