@@ -25,7 +25,7 @@ namespace Installerific.Tests.CyreVan
         [Fact]
         public void ValidOnlyWithUserNameAndKey()
         {
-            var info = new RegistrationInfo { UserName = "Ann" , LicenseKey = "  " };
+            var info = new RegistrationInfo { UserName = "Ann", LicenseKey = "  " };
             info.EnableValidation();
             Assert.False(info.IsValid);
             Assert.Null(info["UserName"]);
