@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Installerific.Logic;
 using Installerific.Logic.Entities;
 using KellermanSoftware.Common;
-using KellermanSoftware.Common.Gui;
 
 namespace KellermanSoftware.Installerific
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using KellermanSoftware.Common;
-using KellermanSoftware.Common.Gui;
 
 namespace KellermanSoftware.Installerific
 {
