@@ -33,6 +33,8 @@ namespace KellermanSoftware.Installerific
         private OpenFileDialog dlgOpenFile;
         private KryptonPanel pnlHeader;
         private KryptonTextBox txtAboutPage;
+        private KryptonLabel kryptonLabel8;
+        private KryptonTextBox txtProjectSourceURL;
 
         public frmWebPages(ProjectInfo info)
         {
@@ -64,6 +66,7 @@ namespace KellermanSoftware.Installerific
             txtFaqPage.Text = info.WebPagesInfo.FaqWebPage;
             txtForumsPage.Text = info.WebPagesInfo.ForumsWebPage;
             txtAboutPage.Text = info.WebPagesInfo.AboutWebPage;
+            txtProjectSourceURL.Text = info.WebPagesInfo.ProjectSourceURL;
         }
 
         /// <summary>
@@ -78,6 +81,7 @@ namespace KellermanSoftware.Installerific
             info.WebPagesInfo.FaqWebPage = txtFaqPage.Text;
             info.WebPagesInfo.ForumsWebPage = txtForumsPage.Text;
             info.WebPagesInfo.AboutWebPage = txtAboutPage.Text;
+            info.WebPagesInfo.ProjectSourceURL = txtProjectSourceURL.Text;
         }
 
         /// <summary>
@@ -110,6 +114,8 @@ namespace KellermanSoftware.Installerific
             this.components = new Container();
             this.pnlProductInformation = new KryptonPanel();
             this.txtAboutPage = new KryptonTextBox();
+            this.txtProjectSourceURL = new KryptonTextBox();
+            this.kryptonLabel8 = new KryptonLabel();
             this.txtForumsPage = new KryptonTextBox();
             this.txtFaqPage = new KryptonTextBox();
             this.txtHelpPage = new KryptonTextBox();
@@ -136,6 +142,8 @@ namespace KellermanSoftware.Installerific
             // 
             // pnlProductInformation
             // 
+            this.pnlProductInformation.Controls.Add(this.txtProjectSourceURL);
+            this.pnlProductInformation.Controls.Add(this.kryptonLabel8);
             this.pnlProductInformation.Controls.Add(this.txtAboutPage);
             this.pnlProductInformation.Controls.Add(this.txtForumsPage);
             this.pnlProductInformation.Controls.Add(this.txtFaqPage);
@@ -164,6 +172,23 @@ namespace KellermanSoftware.Installerific
             this.txtAboutPage.Size = new Size(465, 20);
             this.txtAboutPage.TabIndex = 22;
             this.txtAboutPage.TextChanged += new EventHandler(this.FillInfo_Change);
+            // 
+            // txtProjectSourceURL
+            // 
+            this.txtProjectSourceURL.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            this.txtProjectSourceURL.Location = new Point(162, 241);
+            this.txtProjectSourceURL.Name = "txtProjectSourceURL";
+            this.txtProjectSourceURL.Size = new Size(465, 20);
+            this.txtProjectSourceURL.TabIndex = 23;
+            this.txtProjectSourceURL.TextChanged += new EventHandler(this.FillInfo_Change);
+            // 
+            // kryptonLabel8
+            // 
+            this.kryptonLabel8.Location = new Point(45, 241);
+            this.kryptonLabel8.Name = "kryptonLabel8";
+            this.kryptonLabel8.Size = new Size(110, 20);
+            this.kryptonLabel8.TabIndex = 8;
+            this.kryptonLabel8.Values.Text = "Project Source URL";
             // 
             // txtForumsPage
             // 
