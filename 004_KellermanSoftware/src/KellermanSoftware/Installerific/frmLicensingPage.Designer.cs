@@ -146,8 +146,7 @@ namespace KellermanSoftware.Installerific
             // 
             // grpLicense
             // 
-            this.grpLicense.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.grpLicense.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.grpLicense.Location = new System.Drawing.Point(49, 144);
             this.grpLicense.Name = "grpLicense";
@@ -164,8 +163,7 @@ namespace KellermanSoftware.Installerific
             // 
             // txtLicense
             // 
-            this.txtLicense.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtLicense.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtLicense.Location = new System.Drawing.Point(68, 13);
             this.txtLicense.Multiline = true;
@@ -178,7 +176,7 @@ namespace KellermanSoftware.Installerific
             // 
             // txtLicenseAccept
             // 
-            this.txtLicenseAccept.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtLicenseAccept.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtLicenseAccept.Location = new System.Drawing.Point(68, 135);
             this.txtLicenseAccept.Name = "txtLicenseAccept";
@@ -197,7 +195,6 @@ namespace KellermanSoftware.Installerific
             // 
             // kryptonLabel4
             // 
-            this.kryptonLabel4.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.kryptonLabel4.Location = new System.Drawing.Point(9, 135);
             this.kryptonLabel4.Name = "kryptonLabel4";
             this.kryptonLabel4.Size = new System.Drawing.Size(53, 20);
