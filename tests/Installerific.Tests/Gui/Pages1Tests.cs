@@ -80,6 +80,25 @@ namespace Installerific.Tests.Gui
         }
 
         [Fact]
+        public void Licensing_RequireLicenseAcceptanceIsShownAndSaved()
+        {
+            ProjectInfo info = NewProject();
+            info.LicenseInfo.RequireLicenseAcceptance = true;
+            info.IsDirty = false;
+
+            using (var page = new frmLicensing(info))
+            {
+                CheckBox box = Find<CheckBox>(page, "chkRequireLicenseAcceptance");
+                Assert.True(box.Checked);
+
+                box.Checked = false;
+
+                Assert.False(info.LicenseInfo.RequireLicenseAcceptance);
+                Assert.True(info.IsDirty);
+            }
+        }
+
+        [Fact]
         public void BuildOptions_GenerateGivesTheProjectANewInstallGuid()
         {
             ProjectInfo info = NewProject();

@@ -21,6 +21,7 @@ namespace KellermanSoftware.Installerific
         private KryptonPanel pnlCheckboxes;
         private KryptonCheckBox chkCommercialUse;
         private KryptonCheckBox chkShareable;
+        private KryptonCheckBox chkRequireLicenseAcceptance;
         private KryptonPanel pnlLicenseAgreement;
         private KryptonGroupBox kryptonGroupBox1;
         private KryptonRichTextBox rtfLicense;
@@ -167,18 +168,20 @@ namespace KellermanSoftware.Installerific
             txtLicenseURL.Text = info.LicenseInfo.LicenseURL;
             chkShareable.Checked = info.LicenseInfo.Shareable;
             chkCommercialUse.Checked = info.LicenseInfo.CommercialUse;
+            chkRequireLicenseAcceptance.Checked = info.LicenseInfo.RequireLicenseAcceptance;
             rtfLicense.Text = info.LicenseInfo.LicenseAgreement;
         }
 
         public void FillInfoFromForm(ProjectInfo info)
         {
-            // All six fields are copied on every change, so a single edit also writes back the
+            // All seven fields are copied on every change, so a single edit also writes back the
             // current values of the other controls.
             info.LicenseInfo.LicenseType = cboLicenseType.Text;
             info.LicenseInfo.Copyright = txtCopyright.Text;
             info.LicenseInfo.LicenseURL = txtLicenseURL.Text;
             info.LicenseInfo.Shareable = chkShareable.Checked;
             info.LicenseInfo.CommercialUse = chkCommercialUse.Checked;
+            info.LicenseInfo.RequireLicenseAcceptance = chkRequireLicenseAcceptance.Checked;
             info.LicenseInfo.LicenseAgreement = rtfLicense.Text;
         }
 
@@ -244,6 +247,7 @@ namespace KellermanSoftware.Installerific
             kryptonLabel10 = new KryptonLabel();
             chkCommercialUse = new KryptonCheckBox();
             chkShareable = new KryptonCheckBox();
+            chkRequireLicenseAcceptance = new KryptonCheckBox();
             epValidation = new ErrorProvider(components);
             ((ISupportInitialize)pnlHeader).BeginInit();
             pnlHeader.SuspendLayout();
@@ -396,6 +400,7 @@ namespace KellermanSoftware.Installerific
             pnlCheckboxes.Controls.Add(kryptonLabel10);
             pnlCheckboxes.Controls.Add(chkCommercialUse);
             pnlCheckboxes.Controls.Add(chkShareable);
+            pnlCheckboxes.Controls.Add(chkRequireLicenseAcceptance);
             pnlCheckboxes.Dock = DockStyle.Top;
             pnlCheckboxes.Location = new Point(0, 0);
             pnlCheckboxes.Name = "pnlCheckboxes";
@@ -473,6 +478,15 @@ namespace KellermanSoftware.Installerific
             chkShareable.TabIndex = 0;
             chkShareable.Values.Text = "Shareable";
             chkShareable.CheckedChanged += new EventHandler(FillInfo_Change);
+            // 
+            // chkRequireLicenseAcceptance
+            // 
+            chkRequireLicenseAcceptance.Location = new Point(300, 96);
+            chkRequireLicenseAcceptance.Name = "chkRequireLicenseAcceptance";
+            chkRequireLicenseAcceptance.Size = new Size(180, 20);
+            chkRequireLicenseAcceptance.TabIndex = 4;
+            chkRequireLicenseAcceptance.Values.Text = "Require License Acceptance";
+            chkRequireLicenseAcceptance.CheckedChanged += new EventHandler(FillInfo_Change);
             // 
             // epValidation
             // 
