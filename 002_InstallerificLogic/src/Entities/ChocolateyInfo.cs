@@ -13,6 +13,8 @@ namespace Installerific.Logic.Entities
     {
         private List<Shortcut> _chocolateyShortcuts;
 
+        public List<ChocolateyDependency> ChocolateyDependencies { get; set; } = new List<ChocolateyDependency>();
+
         public bool IsDirty
         {
             get

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using Installerific.Logic;
 
@@ -274,8 +275,25 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
             text = Resource1.ChocolateyNuspec;
             text = ReplaceTagLogic.ReplaceTags(info, text);
             text = RemoveEmptyNuspecTags(text);
+            text = text.Replace("</metadata>", CreateNuspecDependencies(info) + "</metadata>");
 
             File.WriteAllText(nuspecFile, text, Encoding.UTF8);
+        }
+
+        private string CreateNuspecDependencies(ProjectInfo info)
+        {
+            var dependencies = info.ChocolateyInfo.ChocolateyDependencies.Where(d => !string.IsNullOrWhiteSpace(d.Id)).ToList();
+            if (dependencies.Count == 0)
+                return string.Empty;
+
+            var ret = new StringBuilder("  <dependencies>" + Environment.NewLine);
+            foreach (var d in dependencies)
+            {
+                string version = string.IsNullOrWhiteSpace(d.Version) ? string.Empty : string.Format(" version=\"{0}\"", SecurityElement.Escape(d.Version.Trim()));
+                ret.AppendFormat("      <dependency id=\"{0}\"{1} />{2}", SecurityElement.Escape(d.Id.Trim()), version, Environment.NewLine);
+            }
+
+            return ret.Append("    </dependencies>" + Environment.NewLine + "  ").ToString();
         }
 
         private string RemoveEmptyNuspecTags(string text)
