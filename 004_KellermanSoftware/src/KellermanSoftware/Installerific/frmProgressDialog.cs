@@ -149,6 +149,7 @@ namespace KellermanSoftware.Installerific
             this.pnlProgress.Controls.Add(this.btnClose);
             this.pnlProgress.Dock = DockStyle.Fill;
             this.pnlProgress.Name = "pnlProgress";
+            this.pnlProgress.Size = new Size(700, 420);
             this.pnlProgress.TabIndex = 0;
             // 
             // prgBuild
