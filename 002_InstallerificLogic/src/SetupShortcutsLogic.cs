@@ -95,7 +95,7 @@ namespace Installerific.Logic
                 //Filter our results
                 if (!RenameProjectToUninstall.Ⴃ<string, string>(matchingExeLocation, mainExe, 42, '_') &&
                     (!RenameProjectToUninstall.Ⴃ<string, string>(global::Ⴍ.ႭႷ.Ⴓ<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
-                     !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(global::Ⴍ.ႭႣ), 438029612), 'Œ', 281)))
+                     !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
                 {
                     string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');
                     string relativePath = ProjectLogic.ႨႳ<string>(match, GatherFileStatistics.Ⴈ<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
@@ -116,6 +116,15 @@ namespace Installerific.Logic
         static SetupShortcutsLogic()
         {
             CopyBaseInstallToUninstaller.Ⴀ();
+        }
+
+        internal sealed class Ⴀ
+        {
+            internal global::Ⴍ.PortableLauncherParameters Ⴅ;
+
+            internal List<global::Ⴍ.PortableFileSystemAction> Ⴐ;
+
+            internal List<Helpers.PortableRegistryAction> Ⴈ;
         }
     }
 }

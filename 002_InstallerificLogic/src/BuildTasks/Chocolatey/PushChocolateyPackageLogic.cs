@@ -29,5 +29,19 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
             return true;
         }
 
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴄ<T0>(T0 path, int selector, char key) where T0 : class
+        {
+            switch ((selector ^ key) - 51)
+            {
+                case 0:
+                    return Path.GetDirectoryName((string)(object)path);
+                case 2:
+                    return Path.GetFileNameWithoutExtension((string)(object)path);
+                default:
+                    return null;
+            }
+        }
     }
 }

@@ -3,7 +3,7 @@ using Installerific.Logic.BuildTasks.Chocolatey;
 using Newtonsoft.Json;
 using KellermanSoftware.Common;
 using Installerific.Logic.BuildTasks.WindowsInstall;
-using Util = Installerific.Logic.BuildTasks.CommonTasks.Util;
+using Util = Installerific.Logic.Util;
 
 namespace Installerific.Logic.BuildTasks.CommonTasks
 {
@@ -32,6 +32,38 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             File.Delete(projectJsonFile);
 
             return true;
+        }
+
+        public static bool NullOrEmpty(string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static bool Ⴐ<T0>(T0 value, int selector, int key) where T0 : class
+        {
+            if ((selector ^ key) - 67 != 0)
+            {
+                return false;
+            }
+
+            return NullOrEmpty((string)(object)value);
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static object Ⴓ<T0, T1, T2, T3>(T0 format, T1 arg0, T2 arg1, T3 arg2, int selector, char key) where T0 : class where T1 : class where T2 : class where T3 : class
+        {
+            if ((selector ^ key) - 23 != 0)
+            {
+                return null;
+            }
+
+            return string.Format((string)(object)format, arg0, arg1, arg2);
+        }
+
+        internal sealed class Ⴅ
+        {
+            internal Entities.ProjectInfo Ⴗ;
         }
     }
 }

@@ -3,7 +3,7 @@ using System;
 using System.Reflection;
 using Installerific.Logic.Entities;
 using KellermanSoftware.Common;
-using Util=Installerific.Logic.BuildTasks.CommonTasks.Util;
+using Util=Installerific.Logic.Util;
 using System.IO;
 
 namespace Installerific.Logic.BuildTasks.Portable

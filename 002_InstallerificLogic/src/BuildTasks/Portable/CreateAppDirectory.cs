@@ -4,6 +4,8 @@ using System.Linq;
 using System.IO;
 using KellermanSoftware.ConfigHelper;
 using Installerific.Logic.Entities;
+using Installerific.Logic.Helpers;
+using Ⴍ;
 using Newtonsoft.Json;
 
 namespace Installerific.Logic.BuildTasks.Portable

@@ -23,8 +23,8 @@ namespace Installerific.Logic.BuildTasks.Portable
         {
             IDisposable ftpObj = null;
 
-            _context.Ⴐ = (IBuildParms)parms;
-            _context.Ⴃ = (ProjectInfo)info;
+            _context.BuildParms = (IBuildParms)parms;
+            _context.Project = (ProjectInfo)info;
 
             if (string.IsNullOrWhiteSpace(info.PortableInfo.FtpInfo.UserName))
             {
@@ -67,24 +67,24 @@ namespace Installerific.Logic.BuildTasks.Portable
 
         private void UploadAutoUpdateFile(FTP ftp, string ver)
         {
-            _context.Ⴐ.LogMessage(Defaults.Ⴍ(ver, 10L, 8, 102437428));
+            _context.BuildParms.LogMessage(Defaults.Ⴍ(ver, 10L, 8, 102437428));
 
-            if (BuildTasks.CommonTasks.CopyProjectJson.Ⴐ<string>(_context.Ⴃ.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
+            if (BuildTasks.CommonTasks.CopyProjectJson.Ⴐ<string>(_context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
             {
-                _context.Ⴐ.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535711, 1L, 3));
+                _context.BuildParms.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535711, 1L, 3));
                 return;
             }
 
-            ftp.UploadFile(ver, _context.Ⴃ.PortableInfo.FtpInfo.AutoUpdateFtpPath);
+            ftp.UploadFile(ver, _context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath);
         }
 
         private string CreateAutoUpdateFile()
         {
-            _context.Ⴐ.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535612, 14L, 0));
+            _context.BuildParms.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535612, 14L, 0));
 
             var obj = new AutoUpdate();
-            obj.DownloadUrl = _context.Ⴃ.PortableInfo.PortableDownloadUrl;
-            obj.FileVersion = _context.Ⴃ.FileVersion;
+            obj.DownloadUrl = _context.Project.PortableInfo.PortableDownloadUrl;
+            obj.FileVersion = _context.Project.FileVersion;
 
             var filePackageJson = WindowsInstall.CopyIconToUninstaller.Ⴍ<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
 
@@ -95,16 +95,16 @@ namespace Installerific.Logic.BuildTasks.Portable
 
         private void UploadInstaller(ProjectInfo info, FTP ftpObj)
         {
-            _context.Ⴐ.LogMessage(MsBuildParms.Ⴀ(14L, 1, typeof(RenameProjectToUninstall), 438029612));
-            var content = ReplaceTagLogic.ReplaceTags(_context.Ⴃ, WindowsInstall.AppManifestLogic.Ⴗ<string, string, string>(_context.Ⴃ.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
+            _context.BuildParms.LogMessage(MsBuildParms.Ⴀ(14L, 1, typeof(RenameProjectToUninstall), 438029612));
+            var content = ReplaceTagLogic.ReplaceTags(_context.Project, WindowsInstall.AppManifestLogic.Ⴗ<string, string, string>(_context.Project.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
             var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
 
-            ftpObj.UploadFile(filePath, _context.Ⴃ.PortableInfo.FtpInfo.AppFtpPath);
+            ftpObj.UploadFile(filePath, _context.Project.PortableInfo.FtpInfo.AppFtpPath);
         }
         
         private void Ftp_CustomLogger(object sender, string value)
         {
-            _context.Ⴐ.LogMessage(value);
+            _context.BuildParms.LogMessage(value);
         }
 
         [System.Security.SecuritySafeCritical]
@@ -113,6 +113,6 @@ namespace Installerific.Logic.BuildTasks.Portable
             return exception.Message;
         }
 
-        private Ⴍ.ႭႭ.Ⴀ _context = new Ⴍ.ႭႭ.Ⴀ();
+        private Ⴍ.PortableLauncherParameters.BuildContext _context = new Ⴍ.PortableLauncherParameters.BuildContext();
     }
 }

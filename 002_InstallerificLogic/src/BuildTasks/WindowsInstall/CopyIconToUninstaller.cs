@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Installerific.Logic.BuildTasks.CommonTasks;
 using Installerific.Logic.Entities;
 
@@ -23,6 +24,26 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             parms.UpdateProgress();
 
             return true;
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴍ<T0>(T0 value, int selector, char key) where T0 : class
+        {
+            string text = (string)(object)value;
+            switch ((selector ^ key) - 41)
+            {
+                case 0:
+                    return Path.GetFullPath(text);
+                case 1:
+                    return Path.GetFileName(text);
+                case 2:
+                case 66:
+                    return text == null ? null : string.Concat(text.Where(c => !Path.GetInvalidFileNameChars().Contains(c)));
+                case 3:
+                    return text?.Trim();
+                default:
+                    return null;
+            }
         }
     }
 }

@@ -32,5 +32,25 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             File.Delete(path);
             return true;
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴍ<T0, T1>(T0 first, T1 second, int selector, int key) where T0 : class where T1 : class
+        {
+            if ((selector ^ key) - 96 != 0)
+            {
+                return null;
+            }
+
+            return Path.Combine((string)(object)first, (string)(object)second);
+        }
+
+        internal struct Ⴃ
+        {
+            internal string Ⴀ;
+
+            internal string Ⴗ;
+
+            internal string Ⴐ;
+        }
     }
 }

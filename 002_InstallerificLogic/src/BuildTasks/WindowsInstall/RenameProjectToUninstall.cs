@@ -26,5 +26,49 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             File.WriteAllText(uninstallDirectory, json);
             return true;
         }
+
+        public static bool IsEqual(string first, string second)
+        {
+            return first == second;
+        }
+
+        /// <summary>
+        /// Clears a build directory so that the files copied next start from nothing
+        /// </summary>
+        public static void Rename(string directory)
+        {
+            if (Directory.Exists(directory))
+            {
+                Directory.Delete(directory, true);
+            }
+        }
+
+        public static void ChangeProjectName(string directory)
+        {
+            Rename(directory);
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static bool Ⴃ<T0, T1>(T0 first, T1 second, int selector, char key) where T0 : class where T1 : class
+        {
+            switch ((selector ^ key) - 117)
+            {
+                case 0:
+                    return IsEqual((string)(object)first, (string)(object)second);
+                case 1:
+                    return ((string)(object)first).Contains((string)(object)second);
+                default:
+                    return false;
+            }
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static void Ⴐ<T0>(T0 directory, int selector, int key) where T0 : class
+        {
+            if ((selector ^ key) - 103 == 0)
+            {
+                Directory.Delete((string)(object)directory, true);
+            }
+        }
     }
 }

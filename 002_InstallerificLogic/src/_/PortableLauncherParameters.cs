@@ -1,8 +1,8 @@
-using Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller;
+using static Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller;
 
 namespace Ⴍ
 {
-    internal sealed class UninstallerJsonFileView
+    internal sealed class PortableLauncherParameters
     {
         internal sealed class BuildContext
         {
@@ -17,19 +17,19 @@ namespace Ⴍ
 
         private Ⴃ _values;
 
-        public string FirstValue
+        public string File
         {
             get => _values.Ⴀ;
             set => _values.Ⴀ = value;
         }
 
-        public string SecondValue
+        public string SplashName
         {
             get => _values.Ⴗ;
             set => _values.Ⴗ = value;
         }
 
-        public string ThirdValue
+        public string Parameters
         {
             get => _values.Ⴐ;
             set => _values.Ⴐ = value;

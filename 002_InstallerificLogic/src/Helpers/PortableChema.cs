@@ -6,22 +6,22 @@ using Ⴍ;
 
 namespace Installerific.Logic.Helpers
 {
-    internal sealed class ShortcutSetupContext
+    internal sealed class PortableChema
     {
-        private LogicHelper helper;
+        private PortableAutoUpdateInfo helper;
         private Installerific.Logic.SetupShortcutsLogic.Ⴀ values = new Installerific.Logic.SetupShortcutsLogic.Ⴀ();
 
-        public ShortcutSetupContext()
+        public PortableChema()
         {
         }
 
         [System.Security.SecuritySafeCritical]
-        static ShortcutSetupContext()
+        static PortableChema()
         {
             Installerific.Logic.BuildTasks.WindowsInstall.CopyBaseInstallToUninstaller.Ⴀ();
         }
 
-        public ႭႭ Settings
+        public PortableLauncherParameters LauncherParameters
         {
             get
             {
@@ -33,7 +33,7 @@ namespace Installerific.Logic.Helpers
             }
         }
 
-        public List<ႭႠ> Items
+        public List<PortableFileSystemAction> FileSystemActions
         {
             get
             {
@@ -45,7 +45,7 @@ namespace Installerific.Logic.Helpers
             }
         }
 
-        public List<RegistryEntry> RegistryEntries
+        public List<PortableRegistryAction> RegistryActions
         {
             get
             {
@@ -57,7 +57,7 @@ namespace Installerific.Logic.Helpers
             }
         }
 
-        public LogicHelper Helper
+        public PortableAutoUpdateInfo AutoUpdateInfo
         {
             get
             {

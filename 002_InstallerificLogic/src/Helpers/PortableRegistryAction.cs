@@ -1,12 +1,12 @@
 namespace Installerific.Logic.Helpers
 {
-    internal sealed class RegistryEntry
+    internal sealed class PortableRegistryAction
     {
         private string location;
         private string entryValue;
         private Installerific.Logic.BuildTasks.CommonTasks.DigitalSigning.Ⴄ details;
 
-        public RegistryEntry(Installerific.Logic.Entities.RegistryAction action)
+        public PortableRegistryAction(Installerific.Logic.Entities.RegistryAction action)
         {
             Category = Installerific.Logic.ProjectLogic.ႨႷ<object>((object)action.Category, 'φ', 1013);
             Location = action.Location;
@@ -15,7 +15,7 @@ namespace Installerific.Logic.Helpers
         }
 
         [System.Security.SecuritySafeCritical]
-        static RegistryEntry()
+        static PortableRegistryAction()
         {
             Installerific.Logic.BuildTasks.WindowsInstall.CopyBaseInstallToUninstaller.Ⴀ();
         }

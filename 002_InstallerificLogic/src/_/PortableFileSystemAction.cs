@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 namespace Ⴍ
 {
-    internal sealed class FileSystemActionView
+    internal sealed class PortableFileSystemAction
     {
         private string _source;
 
@@ -13,7 +13,7 @@ namespace Ⴍ
 
         private SearchReplaceProject.ႳႭ _category = new SearchReplaceProject.ႳႭ();
 
-        public FileSystemActionView(FileSystemAction action)
+        public PortableFileSystemAction(FileSystemAction action)
         {
             Category = ProjectLogic.ႨႷ<object>(action.Category, 'Ĥ', 279);
             Source = action.Source;

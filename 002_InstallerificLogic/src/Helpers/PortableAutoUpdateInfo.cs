@@ -6,21 +6,21 @@ using KellermanSoftware.Common;
 
 namespace Installerific.Logic.Helpers
 {
-    internal sealed class LogicHelper
+    internal sealed class PortableAutoUpdateInfo
     {
         private Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.ႳႭ searchReplace = new Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.ႳႭ();
 
-        public LogicHelper()
+        public PortableAutoUpdateInfo()
         {
         }
 
         [System.Security.SecuritySafeCritical]
-        static LogicHelper()
+        static PortableAutoUpdateInfo()
         {
             Installerific.Logic.BuildTasks.WindowsInstall.CopyBaseInstallToUninstaller.Ⴀ();
         }
 
-        public string Text
+        public string Url
         {
             get
             {
