@@ -388,5 +388,56 @@ namespace Installerific.Logic
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.LargeBitmap256), ImageFormat.Png);
             }
         }
+
+        public void ExtractIconsFromApplication(ProjectInfo info, bool overwrite)
+        {
+            if (overwrite || !File.Exists(Path.Combine(info.MediaDirectory, Defaults.ApplicationIcon)))
+                CreateBitmapsFromIcon(info);
+        }
+
+        /// <summary>
+        /// Saves each image size held in the project's media icon as a PNG beside it
+        /// </summary>
+        public void ExtractImagesFromIcon(ProjectInfo info)
+        {
+            string iconFile = Path.Combine(info.MediaDirectory, Defaults.ApplicationIcon);
+            var images = new[]
+            {
+                Tuple.Create(16, Defaults.SmallBitmap16), Tuple.Create(32, Defaults.SmallBitmap32), Tuple.Create(48, Defaults.LargeBitmap48),
+                Tuple.Create(128, Defaults.LargeBitmap128), Tuple.Create(256, Defaults.LargeBitmap256)
+            };
+
+            foreach (var image in images)
+            {
+                using (Icon icon = new Icon(iconFile, image.Item1, image.Item1))
+                using (Bitmap bitmap = icon.ToBitmap())
+                {
+                    if (bitmap.Width == image.Item1)
+                        bitmap.Save(Path.Combine(info.MediaDirectory, image.Item2), ImageFormat.Png);
+                }
+            }
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string ႨႷ<T0>(T0 value, char selector, int key) where T0 : class
+        {
+            if ((selector ^ key) - 51 != 0)
+            {
+                return null;
+            }
+
+            return value.ToString();
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string ႨႳ<T0>(T0 value, int startIndex, int selector, int key) where T0 : class
+        {
+            if ((selector ^ key) - 76 != 0)
+            {
+                return null;
+            }
+
+            return ((string)(object)value).Substring(startIndex);
+        }
     }
 }

@@ -73,5 +73,16 @@ namespace Installerific.Logic
             AddFilesForTargetExeNUnit_AddSource(info, previousExe);            
         }
 
+
+        [System.Security.SecuritySafeCritical]
+        internal static bool Ⴃ<T0>(T0 directory, char selector, char key) where T0 : class
+        {
+            if ((selector ^ key) - 95 != 0)
+            {
+                return false;
+            }
+
+            return System.IO.Directory.Exists((string)(object)directory);
+        }
     }
 }

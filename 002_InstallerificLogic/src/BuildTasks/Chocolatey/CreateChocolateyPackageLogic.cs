@@ -308,5 +308,16 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
 
             return result;
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴄ<T0>(T0 value, Newtonsoft.Json.Formatting formatting, char selector, char key) where T0 : class
+        {
+            if ((selector ^ key) - 33 != 0)
+            {
+                return null;
+            }
+
+            return Newtonsoft.Json.JsonConvert.SerializeObject(value, formatting);
+        }
     }
 }

@@ -19,5 +19,16 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
 
             return true;
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static int Ⴈ<T0>(T0 value, char selector, int key) where T0 : class
+        {
+            if ((selector ^ key) - 118 != 0)
+            {
+                return 0;
+            }
+
+            return ((string)(object)value).Length;
+        }
     }
 }

@@ -32,5 +32,16 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
 
             return true;
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static System.Collections.Generic.IEnumerable<string> Ⴍ<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
+        {
+            if ((selector ^ key) - 126 != 0)
+            {
+                return null;
+            }
+
+            return Directory.GetFiles((string)(object)directory, (string)(object)pattern, option);
+        }
     }
 }

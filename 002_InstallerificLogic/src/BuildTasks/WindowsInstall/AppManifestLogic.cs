@@ -29,5 +29,24 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             return true;
         }
 
+
+        /// <summary>
+        /// The proxy that web requests go through
+        /// </summary>
+        public static object GetProxySettings()
+        {
+            return System.Net.WebRequest.DefaultWebProxy;
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴗ<T0, T1, T2>(T0 text, T1 oldValue, T2 newValue, int selector, int key) where T0 : class where T1 : class where T2 : class
+        {
+            if ((selector ^ key) - 118 != 0)
+            {
+                return null;
+            }
+
+            return ((string)(object)text).Replace((string)(object)oldValue, (string)(object)newValue);
+        }
     }
 }

@@ -40,5 +40,11 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
 
             return true;
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static void Ⴀ()
+        {
+            // Sets up the string table of the hidden strings; that table is not part of the sources
+        }
     }
 }

@@ -60,5 +60,16 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         {
             _buildParms.LogMessage(message);
         }
+
+        [System.Security.SecuritySafeCritical]
+        internal static System.Collections.Generic.IEnumerable<string> Ⴐ<T0, T1>(T0 directory, T1 pattern, char selector, int key) where T0 : class where T1 : class
+        {
+            if ((selector ^ key) - 35 != 0)
+            {
+                return null;
+            }
+
+            return Directory.GetFiles((string)(object)directory, (string)(object)pattern);
+        }
     }
 }
