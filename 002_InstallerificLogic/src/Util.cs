@@ -189,5 +189,13 @@ namespace Installerific.Logic
 
 			return null;
 		}
+
+		/// <summary>
+		/// Sum of the sizes of the files under a directory
+		/// </summary>
+		public static long GetFileSize ( string directory )
+		{
+			return KellermanSoftware.Common.FileUtil.GetSumOfFileSizeForPath ( directory );
+		}
 	}
 }

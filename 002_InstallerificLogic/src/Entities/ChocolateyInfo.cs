@@ -228,6 +228,96 @@ namespace Installerific.Logic.Entities
             }
         }
 
+        private string _chocolateyPackageDownloadURL;
+        public string ChocolateyPackageDownloadURL
+        {
+            get { return _chocolateyPackageDownloadURL; }
+            set
+            {
+                if (BuildWindowsLogic.CompareTwoStrings(_chocolateyPackageDownloadURL, value))
+                {
+                    IsDirty = true;
+                }
+
+                _chocolateyPackageDownloadURL = value;
+            }
+        }
+
+        private string _silentUninstallArguments;
+        public string SilentUninstallArguments
+        {
+            get { return _silentUninstallArguments; }
+            set
+            {
+                if (BuildWindowsLogic.CompareTwoStrings(_silentUninstallArguments, value))
+                {
+                    IsDirty = true;
+                }
+
+                _silentUninstallArguments = value;
+            }
+        }
+
+        private string _url;
+        public string Url
+        {
+            get { return _url; }
+            set
+            {
+                if (BuildWindowsLogic.CompareTwoStrings(_url, value))
+                {
+                    IsDirty = true;
+                }
+
+                _url = value;
+            }
+        }
+
+        private string _url64;
+        public string Url64
+        {
+            get { return _url64; }
+            set
+            {
+                if (BuildWindowsLogic.CompareTwoStrings(_url64, value))
+                {
+                    IsDirty = true;
+                }
+
+                _url64 = value;
+            }
+        }
+
+        private string _softwareName;
+        public string SoftwareName
+        {
+            get { return _softwareName; }
+            set
+            {
+                if (BuildWindowsLogic.CompareTwoStrings(_softwareName, value))
+                {
+                    IsDirty = true;
+                }
+
+                _softwareName = value;
+            }
+        }
+
+        private bool _useExternalInstaller;
+        public bool UseExternalInstaller
+        {
+            get { return _useExternalInstaller; }
+            set
+            {
+                if (_useExternalInstaller != value)
+                {
+                    IsDirty = true;
+                }
+
+                _useExternalInstaller = value;
+            }
+        }
+
         private bool _isDirty;
 
         public ChocolateyInfo()

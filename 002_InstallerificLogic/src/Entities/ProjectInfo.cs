@@ -404,6 +404,12 @@ namespace Installerific.Logic.Entities
             }
         }
 
+        /// <summary>
+        /// The version the build gives its output: the file version, else the product version
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public string BuildVersion => string.IsNullOrEmpty(FileVersion) ? ProductVersion : FileVersion;
+
         // ReSharper disable once ConvertToAutoProperty
         public string Theme
         {
@@ -424,6 +430,30 @@ namespace Installerific.Logic.Entities
             EnsureChildren();
 
             IsDirty = false;
+        }
+
+        /// <summary>
+        /// The icon of the project in its media directory
+        /// </summary>
+        public string GetIconPath()
+        {
+            return Path.Combine(MediaDirectory, Defaults.ApplicationIcon);
+        }
+
+        [NonSerialized]
+        private string _goToNode;
+
+        /// <summary>
+        /// Name of the page (tree node) to open after a build, such as the page of a field that failed validation
+        /// </summary>
+        public string GetGoToNode()
+        {
+            return _goToNode;
+        }
+
+        public void SetGoToNode(string nodeName)
+        {
+            _goToNode = nodeName;
         }
 
         #region CopyFromPortableToWindowsFtp

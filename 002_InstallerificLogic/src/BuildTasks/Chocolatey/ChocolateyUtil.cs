@@ -73,6 +73,19 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
                 throw new InvalidOperationException(Output);
             }
         }
+
+        /// <summary>
+        /// Chocolatey tags are separated by single spaces: commas, semicolons and runs of blanks become one space
+        /// </summary>
+        public static string ReformatTags(string tags)
+        {
+            if (string.IsNullOrEmpty(tags))
+            {
+                return tags;
+            }
+
+            return string.Join(" ", tags.Split(new[] { ' ', ',', ';', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+        }
         #endregion
     }
 }

@@ -190,5 +190,13 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             return instance.Encrypt((string)(object)strKey, (string)(object)strData);
         }
+
+        /// <summary>
+        /// Runs a program and gives its exit code
+        /// </summary>
+        public static int RunProcess(string command, string arguments, System.Diagnostics.ProcessWindowStyle window, bool waitForProcess)
+        {
+            return Ⴍ<string, string>(command, arguments, window, waitForProcess, 0, 0);
+        }
     }
 }
