@@ -133,7 +133,7 @@ namespace Installerific.Logic
             FillLanguage(info, version);
 
             if (string.IsNullOrEmpty(info.Summary) && !string.IsNullOrEmpty(version.FileDescription))
-                info.Summary = version.Comments;
+                info.Summary = version.FileDescription;
 
             CreateBitmapsFromIcon(info);
         }

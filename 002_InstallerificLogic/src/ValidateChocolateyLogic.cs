@@ -129,9 +129,9 @@ namespace Installerific.Logic
             }
             else
             {
-                if (!KellermanSoftware.Common.Validation.IsValidURL(info.EXELocation))
+                if (!System.IO.File.Exists(info.EXELocation))
                 {
-                    sb.AppendLine("Executable URL is not valid: " + info.EXELocation);
+                    sb.AppendLine("EXE location does not exist: " + info.EXELocation);
                 }
             }
 

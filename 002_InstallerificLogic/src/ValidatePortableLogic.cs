@@ -140,9 +140,9 @@ namespace Installerific.Logic
 
             if (!string.IsNullOrEmpty(info.PortableInfo.PortableInstallationExecutableName))
             {
-                if (!info.PortableInfo.PortableInstallationExecutableName.EndsWith(".ps1"))
+                if (!info.PortableInfo.PortableInstallationExecutableName.EndsWith(".exe"))
                 {
-                    sb.AppendLine("Install Script should end with .ps1" );
+                    sb.AppendLine("Portable Installation File should end with .exe" );
                 }
             }
             else

@@ -30,7 +30,7 @@ namespace Installerific.Logic.Entities
       WizWelcomeTitle = "Welcome Title";
       WizWelcomeSubTitle = "Welcome SubTitle";
       WizWelcomeUninstallTitle = "Uninstall Title";
-      WizWelcomeUninstallSubTitle = "Uninstall Title";
+      WizWelcomeUninstallSubTitle = "Uninstall SubTitle";
       WizLicenseTitle = "License Title";
       WizLicenseSubTitle = "License SubTitle";
       WizLicense = "MIT Open Source\r\n\r\nCopyright (c) 2013 Sample Author\r\n\r\nPermission is hereby granted, free of charge, to any person obtaining a copy of this software and associated documentation files (the \"Software\"), to deal in the Software without restriction, including without limitation the rights to use, copy, modify, merge, publish, distribute, sublicense, and/or sell copies of the Software, and to permit persons to whom the Software is furnished to do so, subject to the followingconditions:\r\nThe above copyright notice and this permission notice shall be included in all copies or substantial portions of the Software.\r\n\r\nTHE SOFTWARE IS PROVIDED \"AS IS\", WITHOUT WARRANTY OF ANY KIND, EXPRESS OR IMPLIED, INCLUDING BUT NOT LIMITED TO THE WARRANTIES OF MERCHANTABILITY, FITNESS FOR A PARTICULAR PURPOSE AND NONINFRINGEMENT. IN NO EVENT SHALL THE AUTHORS OR COPYRIGHT HOLDERS BE LIABLE FOR ANY CLAIM, DAMAGES OR OTHER LIABILITY, WHETHER IN AN ACTION OF CONTRACT, TORT OR OTHERWISE, ARISING FROM, OUT OF OR IN CONNECTION WITH THE SOFTWARE OR THE USE OR OTHER DEALINGS IN THE SOFTWARE.";

@@ -15,7 +15,7 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
 
             Directory.CreateDirectory(sourceDirectory);
 
-            var files = Directory.GetFiles(Util.GetPackageDirectory(info), "*.nu");
+            var files = Directory.GetFiles(Util.GetPackageDirectory(info), "*.nupkg");
 
             if (files.Length == 0)
                 throw new FileNotFoundException($"Could not locate the package folder in {Util.GetPackageDirectory(info)}");

@@ -24,6 +24,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             ResetInstallDirectory(info, parms);
 
             CompileInstall(info, parms);
+            if (!string.IsNullOrEmpty(parms.Results)) return false;
 
             RunInstallProjects(info, parms);
             return true;

@@ -70,7 +70,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                     ? signtoolArgs
                     : signtoolArgs.Replace(info.BuildOptions.DigitalSigningPassword, "********");
                 parms.LogMessage("! Signing code failed");
-                parms.Results = signtoolPath + " return code " + loggedArgs;
+                parms.Results = signtoolPath + " " + loggedArgs + " return code " + sample;
             }
 
             return sample == 0;

@@ -9,7 +9,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
     /// </summary>
     public class ZipInstall : IBuildTask
     {
-        public string Message => "Building chocolatey package";
+        public string Message => "Zipping the install files";
 
         public bool PerformTask(ProjectInfo info, IBuildParms parms)
         {

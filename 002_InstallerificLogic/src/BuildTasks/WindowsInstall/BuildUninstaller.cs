@@ -12,6 +12,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         {
             ResetUninstallDirectory(info, parms);
             BuildUninstallerLogic(info, parms);
+            if (!string.IsNullOrEmpty(parms.Results)) return false;
             DeleteUnneededFiles(info, parms);
             UpdateProgress(info, parms);
             return true;
@@ -74,7 +75,8 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         {
             var uninstallDirectory = Util.GetUninstallDirectory(info);
 
-            Directory.Delete(uninstallDirectory, true);
+            if (Directory.Exists(uninstallDirectory))
+                Directory.Delete(uninstallDirectory, true);
             Directory.CreateDirectory(uninstallDirectory);
 
             parms.UpdateProgress();
