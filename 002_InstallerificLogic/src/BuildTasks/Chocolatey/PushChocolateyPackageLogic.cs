@@ -15,7 +15,7 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
 
             Directory.CreateDirectory(sourceDirectory);
 
-            var files = Directory.GetFiles(Util.GetPackageDirectory(info), "*.nu");
+            var files = Directory.GetFiles(Util.GetPackageDirectory(info), "*.nupkg");
 
             if (files.Length == 0)
                 throw new FileNotFoundException($"Could not locate the package folder in {Util.GetPackageDirectory(info)}");
@@ -29,5 +29,19 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
             return true;
         }
 
+
+        [System.Security.SecuritySafeCritical]
+        internal static string Ⴄ<T0>(T0 path, int selector, char key) where T0 : class
+        {
+            switch ((selector ^ key) - 51)
+            {
+                case 0:
+                    return Path.GetDirectoryName((string)(object)path);
+                case 2:
+                    return Path.GetFileNameWithoutExtension((string)(object)path);
+                default:
+                    return null;
+            }
+        }
     }
 }

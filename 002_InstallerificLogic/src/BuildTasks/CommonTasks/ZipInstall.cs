@@ -9,7 +9,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
     /// </summary>
     public class ZipInstall : IBuildTask
     {
-        public string Message => "Building chocolatey package";
+        public string Message => "Zipping the install files";
 
         public bool PerformTask(ProjectInfo info, IBuildParms parms)
         {
@@ -31,6 +31,17 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             }
 
             return true;
+        }
+
+        [System.Security.SecuritySafeCritical]
+        internal static System.Collections.Generic.IEnumerable<string> Ⴍ<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
+        {
+            if ((selector ^ key) - 126 != 0)
+            {
+                return null;
+            }
+
+            return Directory.GetFiles((string)(object)directory, (string)(object)pattern, option);
         }
     }
 }
