@@ -9,7 +9,7 @@ namespace Installerific.Logic
     /// <summary>
     /// Runs a build: validates the project, then runs the install mode's tasks in order, logging each task's message.
     /// The build stops at the first task that returns false, leaves Results set or throws (the exception goes to
-    /// LastException), and before any task once the build is canceled.
+    /// LastException, as does an exception of the validation), and before any task once the build is canceled.
     /// </summary>
     public abstract class BuildLogicBase : IBuildLogic
     {
@@ -24,33 +24,33 @@ namespace Installerific.Logic
         {
             info.SetGoToNode(null);
 
-            if (!Validate(info, parms))
+            try
             {
-                info.SetGoToNode(GetNodeToFix(info));
-                return false;
-            }
-
-            if (parms.ShouldUpdateFileVersion)
-                Util.FillFileVersion(info);
-
-            foreach (IBuildTask task in GetTasks(parms))
-            {
-                if (parms.Canceled)
-                    return false;
-
-                parms.LogMessage(task.Message);
-                try
+                if (!Validate(info, parms))
                 {
+                    info.SetGoToNode(GetNodeToFix(info));
+                    return false;
+                }
+
+                if (parms.ShouldUpdateFileVersion)
+                    Util.FillFileVersion(info);
+
+                foreach (IBuildTask task in GetTasks(parms))
+                {
+                    if (parms.Canceled)
+                        return false;
+
+                    parms.LogMessage(task.Message);
                     if (!task.PerformTask(info, parms) || !string.IsNullOrEmpty(parms.Results))
                         return false;
-                }
-                catch (Exception ex)
-                {
-                    parms.LastException = ex;
-                    return false;
-                }
 
-                parms.UpdateProgress();
+                    parms.UpdateProgress();
+                }
+            }
+            catch (Exception ex)
+            {
+                parms.LastException = ex;
+                return false;
             }
 
             return true;

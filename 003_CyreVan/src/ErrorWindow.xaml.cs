@@ -9,6 +9,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using KellermanSoftware.Common;
+using Validation = System.Windows.Controls.Validation;
 
 namespace CyreVan
 {
