@@ -53,6 +53,7 @@ namespace Installerific.Logic
     /// </summary>
     static void SearchReplaceChocolatey(ProjectInfo info, StringBuilder sb)
     {
+      sb.Replace(CommonTasks.SearchReplaceChocolatey.CHOCOLATEY_APPLICATION_ID, info.ChocolateyInfo.ChocolateyApplicationId);
       sb.Replace(CommonTasks.SearchReplaceChocolatey.CHOCOLATEY_PACKAGE_DOWNLOAD_URL, info.ChocolateyInfo.ChocolateyPackageDownloadURL);
       sb.Replace(CommonTasks.SearchReplaceChocolatey.CHECKSUM, CommonTasks.SearchReplaceChocolatey.CHOCOLATEY_SHA256);
 

@@ -3,6 +3,8 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
     /// <summary>Tags of the Chocolatey values, replaced by ReplaceTagLogic.ReplaceTags.</summary>
     public static class SearchReplaceChocolatey
     {
+        /// <summary>The package id of the nuspec, which CreateChocolateyPackageLogic names its folder and file after.</summary>
+        public const string CHOCOLATEY_APPLICATION_ID = "{ChocolateyApplicationId}";
         public const string CHOCOLATEY_PACKAGE_DOWNLOAD_URL = "{ChocolateyPackageDownloadUrl}";
 
         /// <summary>Replaced by CHOCOLATEY_SHA256 first, which then gives the checksum of the installation executable.</summary>
