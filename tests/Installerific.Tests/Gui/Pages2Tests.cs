@@ -48,7 +48,7 @@ namespace Installerific.Tests.Gui
         public void ShortcutGridEditLandsInTheListAndMarksTheProjectDirty()
         {
             var info = new ProjectInfo();
-            info.WindowsInfo.WindowsShortcuts.Add(new Shortcut { ShortcutType = "Desktop", Name = "Old" });
+            info.WindowsInfo.WindowsShortcuts.Add(new Installerific.Logic.Entities.Shortcut { ShortcutType = "Desktop", Name = "Old" });
             info.IsDirty = false;
             using (var form = new frmWindowsShortcuts(info))
             {
