@@ -89,8 +89,9 @@ namespace KellermanSoftware.Installerific
             {
                 txtLog.AppendText(Environment.NewLine + "Build failed: " + LastException + Environment.NewLine);
             }
-            else if (!string.IsNullOrEmpty(Results))
+            else if (!string.IsNullOrEmpty(Results) && !txtLog.Text.Contains(Results))
             {
+                // The validators log their messages themselves; a task's Results are shown here.
                 txtLog.AppendText(Environment.NewLine + Results + Environment.NewLine);
             }
 
