@@ -13,7 +13,7 @@ namespace Installerific.Tests.Logic
     public class BuildTests
     {
         /// <summary>A new project with every field the validators ask for, its executable in the temp folder.</summary>
-        private static ProjectInfo NewCompleteProject()
+        internal static ProjectInfo NewCompleteProject()
         {
             string folder = RecordingBuildParms.NewTempDirectory();
             string exe = Path.Combine(folder, "MyApp.exe");

@@ -25,37 +25,20 @@ namespace Installerific.Tests.Logic
         }
 
         /// <summary>
-        /// A project every validator accepts but for the fields a test leaves out
+        /// The build tests' complete project, with what Chocolatey asks for besides
         /// </summary>
-        private static ProjectInfo CompleteProject(string directory)
+        private static ProjectInfo CompleteProject()
         {
-            ProjectInfo info = NewProject(directory);
-            info.EXELocation = Path.Combine(directory, "demo.exe");
-            File.WriteAllText(info.EXELocation, "exe");
-            info.ProductName = "Demo";
-            info.Author = "Acme";
-            info.Summary = "A demo";
+            ProjectInfo info = BuildTests.NewCompleteProject();
             info.Description = new string('d', 300);
-            info.FileVersion = "1.2.3.4";
-            info.ProductVersion = "1.2.3.4";
-            info.WebPagesInfo.ProductWebPage = "https://example.org/demo";
-            info.LicenseInfo.Copyright = "Copyright Acme";
             info.LicenseInfo.LicenseURL = "https://example.org/license";
-            info.LicenseInfo.LicenseAgreement = "Use it well";
-            info.BuildOptions.InstallGuid = Guid.NewGuid();
-            info.WindowsInfo.WindowsApplicationID = "Demo";
-            info.WindowsInfo.WindowsInstallationExecutableName = "DemoSetup.exe";
-            info.WindowsInfo.Contact = "Acme support";
-            info.PortableInfo.Category = "Utilities";
-            info.PortableInfo.Language = "English";
-            info.PortableInfo.PortableApplicationId = "Demo";
-            info.ChocolateyInfo.ChocolateyApplicationId = "demo";
+            info.ChocolateyInfo.ChocolateyApplicationId = "myapp";
             info.ChocolateyInfo.ReleaseNotes = "First";
             info.ChocolateyInfo.HowToVerifyText = "Compare the checksum";
-            info.ChocolateyInfo.Tags = "demo tools";
+            info.ChocolateyInfo.Tags = "myapp tools";
             info.ChocolateyInfo.ApiKey = "key";
-            info.ChocolateyInfo.Authors = "Acme";
-            info.ChocolateyInfo.Owners = "Acme";
+            info.ChocolateyInfo.Authors = "Jane Doe";
+            info.ChocolateyInfo.Owners = "Jane Doe";
             return info;
         }
 
@@ -94,9 +77,7 @@ namespace Installerific.Tests.Logic
         [Fact]
         public void ReplaceTags_ProjectWeblinksLicenseWindowsAndPortableTags()
         {
-            ProjectInfo info = CompleteProject(RecordingBuildParms.NewTempDirectory());
-            info.FileVersion = "1.2.3.4";
-            info.ProductVersion = "1.2";
+            ProjectInfo info = CompleteProject();
             info.WebPagesInfo.SupportWebPage = "https://example.org/support";
             info.WebPagesInfo.HelpWebPage = "https://example.org/help";
             info.WebPagesInfo.ForumsWebPage = "https://example.org/forums";
@@ -118,21 +99,21 @@ namespace Installerific.Tests.Logic
 
             string result = ReplaceTagLogic.ReplaceTags(info, string.Join("|", tags));
 
-            Assert.Equal(string.Join("|", "Demo", "1.2.3.4", "1.2.3.4", "Demo", "Acme", "A demo", "Copyright Acme", "1.2", "demo.exe",
-                "https://example.org/demo", "https://example.org/support", "https://example.org/help", "https://example.org/forums",
+            Assert.Equal(string.Join("|", "My App", "1.2.3.4", "1.2.3.4", "My App", "Jane Doe", "Does things", "Copyright Jane Doe", "1.2.3", "MyApp.exe",
+                "http://127.0.0.1/myapp", "https://example.org/support", "https://example.org/help", "https://example.org/forums",
                 "https://example.org/about", "https://example.org/faq", "https://example.org/buy", "https://example.org/source",
-                "https://example.org/license", "Use it well", SearchReplaceLicense.TRUE, "Demo", "Demo"), result);
+                "https://example.org/license", "You may use it.", SearchReplaceLicense.TRUE, "MyApp", "MyAppPortable"), result);
         }
 
         [Fact]
         public void ReplaceTags_ChocolateyTags_ChecksumIsTheHashOfTheInstallerNamedByItsOwnTags()
         {
-            ProjectInfo info = CompleteProject(RecordingBuildParms.NewTempDirectory());
+            ProjectInfo info = CompleteProject();
             info.InstallMode = InstallMode.Chocolatey;
             info.ChocolateyInfo.ChocolateyInstallationExecutableName = SearchReplaceProject.PRODUCT + "Setup.exe";
             info.ChocolateyInfo.ChocolateyPackageDownloadURL = "https://example.org/demo.nupkg";
             info.ChocolateyInfo.IconURL = "https://example.org/icon.png";
-            string installer = Path.Combine(Util.GetInstallDirectory(info), "DemoSetup.exe");
+            string installer = Path.Combine(Util.GetInstallDirectory(info), "My AppSetup.exe");
             Directory.CreateDirectory(Path.GetDirectoryName(installer));
             File.WriteAllText(installer, "installer bytes");
             string hash;
@@ -149,14 +130,14 @@ namespace Installerific.Tests.Logic
 
             string result = ReplaceTagLogic.ReplaceTags(info, string.Join("|", tags));
 
-            Assert.Equal(string.Join("|", hash, "DemoSetup.exe", "https://example.org/demo.nupkg", "Acme", "demo tools", "Acme",
+            Assert.Equal(string.Join("|", hash, "My AppSetup.exe", "https://example.org/demo.nupkg", "Jane Doe", "myapp tools", "Jane Doe",
                 "https://example.org/icon.png", "First"), result);
         }
 
         [Fact]
         public void ValidateWindows_NamesTheMissingProductWebPage()
         {
-            ProjectInfo info = CompleteProject(RecordingBuildParms.NewTempDirectory());
+            ProjectInfo info = CompleteProject();
             info.WebPagesInfo.ProductWebPage = null;
             var parms = new RecordingBuildParms();
 
@@ -167,7 +148,7 @@ namespace Installerific.Tests.Logic
         [Fact]
         public void ValidatePortable_NamesTheMissingAuthor_AndAcceptsTheDefaultExeName()
         {
-            ProjectInfo info = CompleteProject(RecordingBuildParms.NewTempDirectory());
+            ProjectInfo info = CompleteProject();
             info.Author = null;
             var parms = new RecordingBuildParms();
 
@@ -181,7 +162,7 @@ namespace Installerific.Tests.Logic
         [Fact]
         public void ValidateChocolatey_NamesEachMissingField_AndAcceptsTheExeOnDisk()
         {
-            ProjectInfo info = CompleteProject(RecordingBuildParms.NewTempDirectory());
+            ProjectInfo info = CompleteProject();
             info.WebPagesInfo.ProductWebPage = null;
             info.LicenseInfo.LicenseURL = null;
             info.ChocolateyInfo.ApiKey = null;
