@@ -94,7 +94,7 @@ namespace Installerific.Logic
                 string matchingExeLocation = CopyIconToUninstaller.Ⴍ<string>(match, 383, 'ŕ');
                 //Filter our results
                 if (!RenameProjectToUninstall.Ⴃ<string, string>(matchingExeLocation, mainExe, 42, '_') &&
-                    (!RenameProjectToUninstall.Ⴃ<string, string>(global::Ⴍ.ႭႷ.Ⴓ<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
+                    (!RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
                      !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
                 {
                     string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');

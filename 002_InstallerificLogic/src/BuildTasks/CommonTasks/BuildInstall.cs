@@ -39,7 +39,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
 
             foreach (var project in projects)
             {
-                Ⴍ.ႭႷ.Ⴍ<string>(project, 734, 744);
+                Helpers.PortableAutoUpdateInfo.DeleteFile<string>(project, 734, 744);
             }
 
             parms.UpdateProgress();

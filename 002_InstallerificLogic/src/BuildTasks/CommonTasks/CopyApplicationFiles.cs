@@ -37,8 +37,8 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                             {
                                 continue;
                             }
-                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(global::Ⴍ.ႭႷ.Ⴓ<string>(folder.Name, 614, 'Ȼ'), SearchReplaceProject.Ⴓ(820536978, 15L, 5), 401, 'Ǥ')
-                                && !Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(global::Ⴍ.ႭႷ.Ⴓ<string>(folder.Name, 508, 'ơ'), SearchReplaceProject.Ⴓ(820536978, 8L, 3), 114, '\u0007'))
+                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 614, 'Ȼ'), SearchReplaceProject.Ⴓ(820536978, 15L, 5), 401, 'Ǥ')
+                                && !Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 508, 'ơ'), SearchReplaceProject.Ⴓ(820536978, 8L, 3), 114, '\u0007'))
                             {
                                 continue;
                             }

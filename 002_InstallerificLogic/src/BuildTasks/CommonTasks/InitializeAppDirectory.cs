@@ -20,37 +20,37 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
 
         internal static string Ⴍ(long index, object value, int offset, int key)
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
 
         internal static string ႥႤႧ()
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
 
         internal static string ႥႤႥ()
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
 
         internal static string ႥႤႥ(long index)
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
 
         internal static string ႥႤႤ()
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
 
         internal static string ႥႤႦ()
         {
-            // Hidden string: the string table it reads is not part of the sources
+            // The string table this accessor reads is not part of the sources.
             return null;
         }
     }
