@@ -9,6 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using KellermanSoftware.Installerific;
 
+// Windows Forms under Mono is not safe with forms on several threads at once, so the test classes run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Installerific.Tests.Gui
 {
     /// <summary>Runs Windows Forms code on its own STA thread, answering the modal windows it opens.</summary>
