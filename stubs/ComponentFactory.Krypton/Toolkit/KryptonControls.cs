@@ -246,8 +246,23 @@ namespace ComponentFactory.Krypton.Toolkit
         {
         }
 
+        /// <summary>The designer placed the panel's children for the panel's real size: anchor them to it once the box has its size.</summary>
         public void EndInit()
         {
+            var children = new Control[Panel.Controls.Count];
+            Panel.Controls.CopyTo(children, 0);
+            var anchors = System.Array.ConvertAll(children, c => c.Anchor);
+            var bounds = System.Array.ConvertAll(children, c => c.Bounds);
+            foreach (Control child in children)
+                child.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            Panel.Dock = DockStyle.None;
+            Panel.Bounds = DisplayRectangle;
+            Panel.Dock = DockStyle.Fill;
+            for (int i = 0; i < children.Length; i++)
+            {
+                children[i].Bounds = bounds[i];
+                children[i].Anchor = anchors[i];
+            }
         }
     }
 
