@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Installerific.Logic;
 using Installerific.Logic.BuildTasks.Chocolatey;
 using Installerific.Logic.Entities;
+using Installerific.Tests.Logic;
 using KellermanSoftware.Installerific;
 using Microsoft.Win32;
 using Xunit;
@@ -84,13 +85,13 @@ namespace Installerific.Tests.Gui
         [Fact]
         public void ChocolateyDependencyReachesTheNuspec()
         {
-            var info = new ProjectInfo { ProjectDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()), InstallMode = InstallMode.Chocolatey };
+            var info = new ProjectInfo { ProjectDirectory = RecordingBuildParms.NewTempDirectory(), InstallMode = InstallMode.Chocolatey };
             info.ChocolateyInfo.ChocolateyApplicationId = "widget";
             info.ChocolateyInfo.ChocolateyDependencies.Add(new ChocolateyDependency { Id = "dotnetfx", Version = "[4.8,5.0)" });
             try
             {
                 // The step goes on to pack with choco, which may be missing here; the nuspec is written first.
-                try { new CreateChocolateyPackageLogic().PerformTask(info, new BuildParms()); }
+                try { new CreateChocolateyPackageLogic().PerformTask(info, new RecordingBuildParms()); }
                 catch (Exception) { }
 
                 string nuspec = File.ReadAllText(Path.Combine(Util.GetPackageDirectory(info), "widget", "widget.nuspec"));
@@ -118,8 +119,9 @@ namespace Installerific.Tests.Gui
                     FileSystemAction move = form.FileSystemActions.Single();
                     RegistryAction value = form.RegistryActions.Single();
                     Assert.Equal("%ApplicationData%\\" + info.Author + "\\Widget", move.Source);
-                    Assert.Equal(new object[] { "HKEY_CURRENT_USER\\Software\\" + info.Author + "\\Widget\\Window\\Width", RegistryValueKind.DWord, "640" },
-                        new object[] { value.Location, value.ValueType, value.Value });
+                    // Mono's registry keeps key names in lower case.
+                    Assert.Equal("HKEY_CURRENT_USER\\Software\\" + info.Author + "\\Widget\\Window\\Width", value.Location, ignoreCase: true);
+                    Assert.Equal(new object[] { RegistryValueKind.DWord, "640" }, new object[] { value.ValueType, value.Value });
                 }
             }
             finally
@@ -127,18 +129,6 @@ namespace Installerific.Tests.Gui
                 Directory.Delete(Path.GetDirectoryName(folder), true);
                 Registry.CurrentUser.DeleteSubKeyTree("Software\\" + info.Author);
             }
-        }
-
-        private class BuildParms : IBuildParms
-        {
-            public bool Canceled { get; set; }
-            public string Results { get; set; }
-            public Exception LastException { get; set; }
-            public bool ShouldUpdateFileVersion { get; set; }
-            public bool SkipCopyBaseInstallerificInstall { get; set; }
-            public string OverrideBaseInstallDirectory { get; set; }
-            public void LogMessage(string message) { }
-            public void UpdateProgress() { }
         }
     }
 }

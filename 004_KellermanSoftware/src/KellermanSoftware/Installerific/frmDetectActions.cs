@@ -74,6 +74,7 @@ namespace KellermanSoftware.Installerific
 
         private List<T> Accepted<T>()
         {
+            grdActions.EndEdit();
             return grdActions.Rows.Cast<DataGridViewRow>().Where(row => Equals(row.Cells[useColumn.Index].Value, true)).Select(row => row.Tag).OfType<T>().ToList();
         }
 

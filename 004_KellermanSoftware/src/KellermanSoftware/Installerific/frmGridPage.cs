@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Installerific.Logic.Entities;
@@ -11,7 +12,8 @@ namespace KellermanSoftware.Installerific
     /// <summary>
     /// Sub-form for a list of the project in a grid (shortcuts, dependencies). The grid edits the
     /// project's list in place through a BindingSource; every added, removed or edited row marks
-    /// the project part dirty.
+    /// the project part dirty. Rows are added with the Add button rather than the grid's new row,
+    /// which Mono's bound grid fails to commit.
     /// </summary>
     public class frmGridPage : KryptonForm, ISubForm
     {
@@ -25,6 +27,9 @@ namespace KellermanSoftware.Installerific
         private KryptonPanel pnlHeader;
         private KryptonHeader kryptonHeader1;
         private KryptonPanel pnlGrid;
+        private KryptonPanel pnlButtons;
+        private KryptonButton btnAdd;
+        private KryptonButton btnRemove;
         private KryptonDataGridView grdItems;
 
         protected frmGridPage(ProjectInfo info, Func<ProjectInfo, IList> list, Action<ProjectInfo> markDirty,
@@ -76,6 +81,18 @@ namespace KellermanSoftware.Installerific
             FillInfoFromForm(_info);
         }
 
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            _bindingSource.AddNew();
+            _bindingSource.EndEdit();
+        }
+
+        private void btnRemove_Click(object sender, EventArgs e)
+        {
+            foreach (object item in grdItems.SelectedCells.Cast<DataGridViewCell>().Select(cell => cell.OwningRow.DataBoundItem).Distinct().ToList())
+                _bindingSource.Remove(item);
+        }
+
         private void BindingSource_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)
@@ -96,9 +113,13 @@ namespace KellermanSoftware.Installerific
             this.pnlHeader = new KryptonPanel();
             this.kryptonHeader1 = new KryptonHeader();
             this.pnlGrid = new KryptonPanel();
+            this.pnlButtons = new KryptonPanel();
+            this.btnAdd = new KryptonButton();
+            this.btnRemove = new KryptonButton();
             this.grdItems = new KryptonDataGridView();
             this.pnlHeader.SuspendLayout();
             this.pnlGrid.SuspendLayout();
+            this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
             // pnlHeader
@@ -122,6 +143,7 @@ namespace KellermanSoftware.Installerific
             // pnlGrid
             // 
             this.pnlGrid.Controls.Add(this.grdItems);
+            this.pnlGrid.Controls.Add(this.pnlButtons);
             this.pnlGrid.Dock = DockStyle.Fill;
             this.pnlGrid.Location = new Point(0, 55);
             this.pnlGrid.Name = "pnlGrid";
@@ -129,14 +151,42 @@ namespace KellermanSoftware.Installerific
             this.pnlGrid.Size = new Size(840, 445);
             this.pnlGrid.TabIndex = 1;
             // 
+            // pnlButtons
+            // 
+            this.pnlButtons.Controls.Add(this.btnAdd);
+            this.pnlButtons.Controls.Add(this.btnRemove);
+            this.pnlButtons.Dock = DockStyle.Top;
+            this.pnlButtons.Name = "pnlButtons";
+            this.pnlButtons.Size = new Size(820, 35);
+            this.pnlButtons.TabIndex = 0;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new Point(0, 0);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(90, 25);
+            this.btnAdd.TabIndex = 0;
+            this.btnAdd.Values.Text = "Add";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            // 
+            // btnRemove
+            // 
+            this.btnRemove.Location = new Point(96, 0);
+            this.btnRemove.Name = "btnRemove";
+            this.btnRemove.Size = new Size(90, 25);
+            this.btnRemove.TabIndex = 1;
+            this.btnRemove.Values.Text = "Remove";
+            this.btnRemove.Click += new EventHandler(this.btnRemove_Click);
+            // 
             // grdItems
             // 
+            this.grdItems.AllowUserToAddRows = false;
             this.grdItems.AllowUserToOrderColumns = true;
             this.grdItems.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.grdItems.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdItems.Dock = DockStyle.Fill;
             this.grdItems.Name = "grdItems";
-            this.grdItems.TabIndex = 0;
+            this.grdItems.TabIndex = 1;
             this.grdItems.CellValueChanged += new DataGridViewCellEventHandler(this.FillInfo_Change);
             // 
             // frmGridPage
@@ -149,6 +199,7 @@ namespace KellermanSoftware.Installerific
             this.Name = "frmGridPage";
             this.Text = "frmGridPage";
             this.pnlHeader.ResumeLayout(false);
+            this.pnlButtons.ResumeLayout(false);
             this.pnlGrid.ResumeLayout(false);
             this.ResumeLayout(false);
         }
