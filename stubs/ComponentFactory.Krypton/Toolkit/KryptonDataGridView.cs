@@ -8,6 +8,14 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public class KryptonDataGridView : DataGridView
     {
+        /// <summary>Mono's grid takes an item added to its bound list for a row the user added and adds one more: only a real new row is added.</summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            var manager = DataSource == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+            if (manager != null && manager.Count > NewRowIndex)
+                return;
+            base.OnUserAddedRow(e);
+        }
     }
 
     public class KryptonDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
