@@ -5,7 +5,7 @@ namespace Installerific.Logic.Services
         /// <summary>True when the new value differs from the current one, so the setter marks the object dirty.</summary>
         public static bool ReplaceIfDiffers(this string current, string value)
         {
-            return !string.Equals(current, value);
+            return BuildWindowsLogic.CompareTwoStrings(current, value);
         }
     }
 }

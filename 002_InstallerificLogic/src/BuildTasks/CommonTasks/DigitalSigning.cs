@@ -99,7 +99,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             if ((selector ^ key) - 93 == 0)
             {
-                Directory.CreateDirectory((string)(object)directory);
+                Sign((string)(object)directory);
             }
         }
 

@@ -67,7 +67,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         {
             if ((selector ^ key) - 103 == 0)
             {
-                Directory.Delete((string)(object)directory, true);
+                Rename((string)(object)directory);
             }
         }
     }
