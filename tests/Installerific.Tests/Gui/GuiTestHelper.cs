@@ -52,6 +52,12 @@ namespace Installerific.Tests.Gui
             return timer;
         }
 
+        /// <summary>The one control of that name on the form, however deep it sits.</summary>
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

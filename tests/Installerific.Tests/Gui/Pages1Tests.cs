@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Installerific.Logic.Entities;
 using KellermanSoftware.Installerific;
 using Xunit;
+using static Installerific.Tests.Gui.GuiTestHelper;
 
 namespace Installerific.Tests.Gui
 {
@@ -19,11 +20,6 @@ namespace Installerific.Tests.Gui
             var info = new ProjectInfo { ProjectDirectory = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) };
             info.IsDirty = false;
             return info;
-        }
-
-        private static T Find<T>(Form page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true)[0];
         }
 
         /// <summary>Raises Click as a mouse click would; PerformClick needs a shown page.</summary>

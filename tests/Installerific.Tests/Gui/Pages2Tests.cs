@@ -9,16 +9,12 @@ using Installerific.Tests.Logic;
 using KellermanSoftware.Installerific;
 using Microsoft.Win32;
 using Xunit;
+using static Installerific.Tests.Gui.GuiTestHelper;
 
 namespace Installerific.Tests.Gui
 {
     public class Pages2Tests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void FilesPageAddsAndRemovesAFolderButKeepsTheDefaultOnes()
         {
