@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows;
 
 namespace CyreVan
 {
@@ -84,6 +85,14 @@ namespace CyreVan
             _notifier.ValidationEnabled = true;
             _notifier.Raise(this, "UserName");
             _notifier.Raise(this, "LicenseKey");
+        }
+
+        /// <summary>
+        /// Shows the registration window, owned by the given window
+        /// </summary>
+        public static void ShowRegistration(Window owner)
+        {
+            new RegistrationWindow { Owner = owner }.ShowDialog();
         }
 
         private string Validate(string columnName)
