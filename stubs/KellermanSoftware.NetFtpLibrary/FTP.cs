@@ -18,6 +18,7 @@ namespace KellermanSoftware.NetFtpLibrary
         /// <summary>Host name or address, optionally with ":port" or an ftp:// prefix.</summary>
         public string HostAddress { get; set; }
 
+        [Obsolete("Use HostAddress")]
         public string Host
         {
             get => HostAddress;
