@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Windows;
 
 namespace CyreVan
 {
@@ -85,14 +84,6 @@ namespace CyreVan
             _notifier.ValidationEnabled = true;
             _notifier.Raise(this, "UserName");
             _notifier.Raise(this, "LicenseKey");
-        }
-
-        /// <summary>
-        /// Shows the registration window, owned by the given window
-        /// </summary>
-        public static void ShowRegistration(Window owner)
-        {
-            new RegistrationWindow { Owner = owner }.ShowDialog();
         }
 
         private string Validate(string columnName)

@@ -70,21 +70,28 @@ namespace KellermanSoftware.Licensing
             return inTrial;
         }
 
-        /// <summary>Reads the first-run date, writing today's on the very first run; an unreadable file counts as expired.</summary>
+        /// <summary>Reads the first-run date, writing today's on the very first run; a file that can't be parsed, read or written counts as expired.</summary>
         private DateTime ReadFirstRun(DateTime now)
         {
             string path = TrialFilePath;
-            if (!File.Exists(path))
+            try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllText(path, now.ToString("o", CultureInfo.InvariantCulture));
-                return now;
-            }
+                if (!File.Exists(path))
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    File.WriteAllText(path, now.ToString("o", CultureInfo.InvariantCulture));
+                    return now;
+                }
 
-            DateTime firstRun;
-            return DateTime.TryParse(File.ReadAllText(path).Trim(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out firstRun)
-                ? firstRun.ToUniversalTime()
-                : DateTime.MinValue;
+                DateTime firstRun;
+                return DateTime.TryParse(File.ReadAllText(path).Trim(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out firstRun)
+                    ? firstRun.ToUniversalTime()
+                    : DateTime.MinValue;
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return DateTime.MinValue;
+            }
         }
     }
 }

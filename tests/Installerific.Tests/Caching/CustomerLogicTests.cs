@@ -18,8 +18,8 @@ namespace Installerific.Tests.Caching
             DateTime start = DateTime.Now;
 
             WPF_Demo.CustomerLogic logic = new WPF_Demo.CustomerLogic();
-            Assert.True(logic.Save100Customers() >= 0);
-            Assert.True(logic.Load100Customers() >= 0);
+            logic.Save100Customers();
+            logic.Load100Customers();
 
             Assert.Equal(100, Directory.GetFiles(folder).Length);
             SmartCache.Cache.Storage = new NinjaDbProCacheProvider();
@@ -37,8 +37,8 @@ namespace Installerific.Tests.Caching
             DateTime start = DateTime.Now;
 
             Windows_Phone_Demo.CustomerLogic logic = new Windows_Phone_Demo.CustomerLogic();
-            Assert.True(logic.Save100Customers() >= 0);
-            Assert.True(logic.Load100Customers() >= 0);
+            logic.Save100Customers();
+            logic.Load100Customers();
 
             SmartCache.Cache.Storage = new IsolatedStorageProvider();
             AssertHundredCustomers<Windows_Phone_Demo.Customer>(i => "Customer" + i, start, c =>

@@ -76,15 +76,23 @@ namespace Installerific.Tests.Gui
             "KellermanSoftware", "INSTALL-V" + typeof(frmMainKrypton).Assembly.GetName().Version.Major + ".trial");
         private readonly string _saved;
 
-        public TrialFirstRun(int daysAgo)
+        public TrialFirstRun(int daysAgo, bool asFolder = false)
         {
             _saved = File.Exists(_path) ? File.ReadAllText(_path) : null;
             Directory.CreateDirectory(Path.GetDirectoryName(_path));
-            File.WriteAllText(_path, DateTime.UtcNow.AddDays(-daysAgo).ToString("o", CultureInfo.InvariantCulture));
+            if (asFolder)
+            {
+                File.Delete(_path);
+                Directory.CreateDirectory(_path);
+            }
+            else
+                File.WriteAllText(_path, DateTime.UtcNow.AddDays(-daysAgo).ToString("o", CultureInfo.InvariantCulture));
         }
 
         public void Dispose()
         {
+            if (Directory.Exists(_path))
+                Directory.Delete(_path);
             if (_saved == null)
                 File.Delete(_path);
             else

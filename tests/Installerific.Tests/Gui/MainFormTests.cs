@@ -35,10 +35,12 @@ namespace Installerific.Tests.Gui
                 });
         }
 
-        [Fact]
-        public void ExitsAfterTheNagWhenTheTrialIsOver()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ExitsAfterTheNagWhenTheTrialIsOverOrItsFileCantBeWritten(bool trialFileIsAFolder)
         {
-            using (new TrialFirstRun(daysAgo: 31))
+            using (new TrialFirstRun(daysAgo: 31, asFolder: trialFileIsAFolder))
                 RunSta(() =>
                 {
                     var seen = new List<string>();

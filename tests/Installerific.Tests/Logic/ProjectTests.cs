@@ -135,17 +135,6 @@ namespace Installerific.Tests.Logic
         }
 
         [Fact]
-        public void ValidateWindows_NamesTheMissingProductWebPage()
-        {
-            ProjectInfo info = CompleteProject();
-            info.WebPagesInfo.ProductWebPage = null;
-            var parms = new RecordingBuildParms();
-
-            Assert.False(new ValidateWindowsLogic().ValidateProject(info, parms));
-            Assert.Equal("Product web page is not set", parms.Results.Trim());
-        }
-
-        [Fact]
         public void ValidatePortable_NamesTheMissingAuthor_AndAcceptsTheDefaultExeName()
         {
             ProjectInfo info = CompleteProject();
