@@ -35,12 +35,18 @@ namespace Installerific.Logic
                 Directory.CreateDirectory(info.ProjectDirectory);
 
             EncryptSensitiveData(info);
-            info.IsDirty = false;
-            string fileName = Path.Combine(info.ProjectDirectory, info.FileName);
+            try
+            {
+                info.IsDirty = false;
+                string fileName = Path.Combine(info.ProjectDirectory, info.FileName);
 
-            string projectJson = JsonConvert.SerializeObject(info, Formatting.Indented);
-            File.WriteAllText(fileName, projectJson);
-            DecryptSensitiveData(info);
+                string projectJson = JsonConvert.SerializeObject(info, Formatting.Indented);
+                File.WriteAllText(fileName, projectJson);
+            }
+            finally
+            {
+                DecryptSensitiveData(info);
+            }
 
             info.IsDirty = false;            
         }
@@ -70,7 +76,7 @@ namespace Installerific.Logic
                 {
                     if (!string.IsNullOrEmpty(file.Path))
                     {
-                        var relativePath = file.Path.Replace(projectDirectory, string.Empty);
+                        var relativePath = file.Path.StartsWith(projectDirectory + Path.DirectorySeparatorChar) ? file.Path.Substring(projectDirectory.Length + 1) : string.Empty;
                         if (!string.IsNullOrEmpty(relativePath))
                             file.Path = relativePath;
                     }
@@ -215,7 +221,7 @@ namespace Installerific.Logic
 
         private void FillCompanyInfo(ProjectInfo info, string page)
         {
-            var metaTag = WebUtil.GetMetaTag("Author", page);
+            var metaTag = WebUtil.GetMetaTag("Description", page);
 
             if (!string.IsNullOrEmpty(metaTag))
             {
@@ -285,7 +291,7 @@ namespace Installerific.Logic
 
         private void FillProductNameFromHeading(ProjectInfo info, string page)
         {
-            Regex regex = new Regex(@"[<]h1[>](?<author>.*?80%*)", RegexOptions.IgnoreCase);
+            Regex regex = new Regex(@"[<]h1[>](?<author>.*?)[<]/h1[>]", RegexOptions.IgnoreCase);
             var match = regex.Match(page);
 
             if (!match.Success)
@@ -344,10 +350,10 @@ namespace Installerific.Logic
                 Directory.CreateDirectory(info.MediaDirectory);
 
             //Create the bitmap from each icon
-            Icon icon = Icon.ExtractAssociatedIcon(info.EXELocation);
+            using (Icon icon = Icon.ExtractAssociatedIcon(info.EXELocation))
             using (FileStream stream = new FileStream(
                 Path.Combine(info.MediaDirectory, Defaults.ApplicationIcon),
-                FileMode.OpenOrCreate))
+                FileMode.Create))
             {
                 icon.Save(stream);
             }
@@ -360,6 +366,7 @@ namespace Installerific.Logic
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.SmallBitmap16), ImageFormat.Png);
             }
 
+            test?.Dispose();
             test = ExtractIconLogic.GetBitmapFromFilePath(info.EXELocation, ExtractIconLogic.IconSizeEnum.LargeIcon32X32);
             if (test is Bitmap)
             {
@@ -367,6 +374,7 @@ namespace Installerific.Logic
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.SmallBitmap32), ImageFormat.Png);
             }
 
+            test?.Dispose();
             test = ExtractIconLogic.GetBitmapFromFilePath(info.EXELocation, ExtractIconLogic.IconSizeEnum.ExtraLargeIcon48X48);
             if (test != null)
             {
@@ -374,6 +382,7 @@ namespace Installerific.Logic
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.LargeBitmap48), ImageFormat.Png);
             }
 
+            test?.Dispose();
             test = ExtractIconLogic.GetBitmapFromFilePath(info.EXELocation, ExtractIconLogic.IconSizeEnum.Large128X128);
             if (test is Bitmap)
             {
@@ -381,12 +390,14 @@ namespace Installerific.Logic
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.LargeBitmap128), ImageFormat.Png);
             }
 
+            test?.Dispose();
             test = ExtractIconLogic.GetBitmapFromFilePath(info.EXELocation, ExtractIconLogic.IconSizeEnum.Jumbo256X256);
             if (test is Bitmap)
             {
                 if (test.Width == 256)
                     test.Save(Path.Combine(info.MediaDirectory, Defaults.LargeBitmap256), ImageFormat.Png);
             }
+            test?.Dispose();
         }
 
         public void ExtractIconsFromApplication(ProjectInfo info, bool overwrite)

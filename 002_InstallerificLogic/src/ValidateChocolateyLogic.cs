@@ -111,6 +111,7 @@ namespace Installerific.Logic
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             WebUtil.DownloadFile(url, file);
             Size iconSize = IconUtil.GetImageSizeFromIcon(file);
+            File.Delete(file);
             if (iconSize.Height < 128) return false;
 
             return iconSize.Width >= 128;

@@ -180,7 +180,7 @@ namespace Installerific.Logic
         public static string GetBetweenTagsLast(string searchText, string startTag, string endTag)
         {
             // Find the start tag on text content
-            int startIndex = searchText.IndexOf(startTag);
+            int startIndex = searchText.LastIndexOf(startTag);
 
             // Skip over the tag text content
             if (startIndex < 0)

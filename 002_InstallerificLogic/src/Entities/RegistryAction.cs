@@ -17,7 +17,7 @@ namespace Installerific.Logic.Entities
         public RegistryAction()
         {
             IsDirty = false;
-            ValueType = RegistryValueKind.String;
+            _valueType = RegistryValueKind.String;
         }
 
         #region Properties

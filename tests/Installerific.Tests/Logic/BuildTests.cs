@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using Installerific.Logic;
+using Installerific.Logic.BuildTasks.Chocolatey;
+using Installerific.Logic.BuildTasks.WindowsInstall;
 using Installerific.Logic.Entities;
 using Xunit;
 
@@ -109,6 +111,54 @@ namespace Installerific.Tests.Logic
             Assert.IsType<TypeInitializationException>(parms.LastException);
             Assert.Contains("Validating Chocolatey options...", parms.Messages);
             Assert.False(Directory.Exists(Util.GetAppDirectory(info)));
+        }
+
+        [Fact]
+        public void UninstallerWhoseCompileFailsStopsTheBuild()
+        {
+            ProjectInfo info = NewCompleteProject();
+            info.InstallMode = InstallMode.Windows;
+            string solution = Path.Combine(Util.GetBuildUninstallDirectory(info), "Install", "Install.sln");
+            Directory.CreateDirectory(Path.GetDirectoryName(solution));
+            File.WriteAllText(solution, "Microsoft Visual Studio Solution File, Format Version 12.00\nProject(\"{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}\") = \"Install\", \"Missing.csproj\", \"{11111111-1111-1111-1111-111111111111}\"\nEndProject\n");
+            RecordingBuildParms parms = new RecordingBuildParms();
+
+            Assert.False(new BuildUninstaller().PerformTask(info, parms));
+
+            Assert.Equal("Compile unsuccessful. Could not build uninstaller.", parms.Results);
+        }
+
+        [Fact]
+        public void ChocolateyPushKeepsTheApiKeyOutOfTheLogAndPassesAPackageFolderWithASpaceAsOneArgument()
+        {
+            ProjectInfo info = NewCompleteProject();
+            info.InstallMode = InstallMode.Chocolatey;
+            info.ProjectDirectory = Path.Combine(info.ProjectDirectory, "my project");
+            info.ChocolateyInfo.ApiKey = "secret-api-key";
+            Directory.CreateDirectory(Util.GetPackageDirectory(info));
+            File.WriteAllText(Path.Combine(Util.GetPackageDirectory(info), "myapp.1.2.3.nupkg"), "package");
+            // A choco.exe that prints each argument it got on a line of its own, then fails so its output is thrown
+            string chocolateyInstall = RecordingBuildParms.NewTempDirectory();
+            string choco = Path.Combine(chocolateyInstall, "bin", "choco.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(choco));
+            File.WriteAllText(choco, "#!/bin/sh\nprintf '%s\\n' \"$@\"\nexit 1\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + choco + "\"").WaitForExit();
+            string previous = Environment.GetEnvironmentVariable("ChocolateyInstall");
+            Environment.SetEnvironmentVariable("ChocolateyInstall", chocolateyInstall);
+            RecordingBuildParms parms = new RecordingBuildParms();
+            try
+            {
+                var pushed = Assert.Throws<InvalidOperationException>(() => new PushChocolateyPackageLogic().PerformTask(info, parms));
+
+                string[] arguments = pushed.Message.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal(Path.Combine(Util.GetPackageDirectory(info), "source"), arguments[Array.IndexOf(arguments, "-s") + 1]);
+                Assert.Equal("secret-api-key", arguments[Array.IndexOf(arguments, "-k") + 1]);
+                Assert.DoesNotContain(parms.Messages, message => message.Contains("secret-api-key"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ChocolateyInstall", previous);
+            }
         }
     }
 }

@@ -70,8 +70,22 @@ namespace Installerific.Tests.Logic
             Assert.Equal("signing-secret", loaded.BuildOptions.DigitalSigningPassword);
             Assert.Equal(directory, loaded.ProjectDirectory);
             Assert.Equal(info.TargetFolders.Count, loaded.TargetFolders.Count);
-            Assert.Equal(Path.DirectorySeparatorChar + "bin", loaded.TargetFolders[0].Items.Single().Path);
+            Assert.Equal("bin", loaded.TargetFolders[0].Items.Single().Path);
             Assert.False(loaded.IsDirty);
+        }
+
+        [Fact]
+        public void SaveThatCannotWriteTheFile_KeepsTheSecretsPlainForTheNextSave()
+        {
+            string directory = RecordingBuildParms.NewTempDirectory();
+            ProjectInfo info = NewProject(directory);
+            info.BuildOptions.DigitalSigningPassword = "signing-secret";
+            // A folder where the project file goes
+            Directory.CreateDirectory(Path.Combine(directory, info.FileName));
+
+            Assert.ThrowsAny<Exception>(() => new ProjectLogic().SaveProject(info));
+
+            Assert.Equal("signing-secret", info.BuildOptions.DigitalSigningPassword);
         }
 
         [Fact]

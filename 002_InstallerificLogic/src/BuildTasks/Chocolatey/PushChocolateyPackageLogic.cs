@@ -20,9 +20,9 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
             if (files.Length == 0)
                 throw new FileNotFoundException($"Could not locate the package folder in {Util.GetPackageDirectory(info)}");
 
-            var result = string.Format("push \"{0}\" -s {1} -k {2} -f -v", files[0], sourceDirectory, info.ChocolateyInfo.ApiKey);
+            var result = string.Format("push \"{0}\" -s \"{1}\" -k \"{2}\" -f -v", files[0], sourceDirectory, info.ChocolateyInfo.ApiKey);
 
-            parms.LogMessage(result);
+            parms.LogMessage(string.Format("push \"{0}\" -s \"{1}\" -f -v", files[0], sourceDirectory));
 
             ChocolateyUtil.RunProcess(ChocolateyUtil.GetChocolateyExePath(), result);
 

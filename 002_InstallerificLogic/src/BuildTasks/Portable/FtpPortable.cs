@@ -51,16 +51,23 @@ namespace Installerific.Logic.BuildTasks.Portable
                 Defaults.Ⴀ <FTP> ((FTP)ftpObj, true, '\u0379', 860);
             }
 
-            ((FTP)ftpObj).Connect();
+            try
+            {
+                ((FTP)ftpObj).Connect();
 
-            UploadInstaller(info, (FTP)ftpObj);
+                UploadInstaller(info, (FTP)ftpObj);
 
-            
-            var ver = CreateAutoUpdateFile();
+                
+                var ver = CreateAutoUpdateFile();
 
-            UploadAutoUpdateFile((FTP)ftpObj, ver);
+                UploadAutoUpdateFile((FTP)ftpObj, ver);
 
-            ((FTP)ftpObj).Disconnect();
+                ((FTP)ftpObj).Disconnect();
+            }
+            finally
+            {
+                ftpObj.Dispose();
+            }
 
             return true;
         }

@@ -39,11 +39,16 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             if (info.WindowsInfo.FtpInfo.EnableSSL)
                 ftp.EnableSSL = true;
 
-            ftp.Connect();
+            try
+            {
+                ftp.Connect();
 
-            UploadFiles(info, ftp);
-
-            ftp.Disconnect();
+                UploadFiles(info, ftp);
+            }
+            finally
+            {
+                ftp.Disconnect();
+            }
             return true;
         }
 
