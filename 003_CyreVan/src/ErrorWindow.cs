@@ -176,7 +176,7 @@ namespace CyreVan
                 //Build the content
                 WebRequest request = WebRequest.Create(Content());
 
-                request.GetResponse();
+                request.GetResponse().Dispose();
                 return true;
             }
             catch (Exception ex)
@@ -192,15 +192,15 @@ namespace CyreVan
             //Build up the content
             StringBuilder sb = new StringBuilder();
 
-            sb.Append("<form method='get'>");
+            sb.Append("http://www.support-site.example/emailme.aspx");
 
-            sb.AppendFormat("<input type='hidden' name='email' value='{0}'/>", HttpUtility.UrlEncode(_steps.Email));
-            sb.AppendFormat("<input type='hidden' name='program' value='{0}'/>", HttpUtility.UrlEncode(ei.ProgramName));
-            sb.AppendFormat("<input type='hidden' name='version' value='{0}'/>", HttpUtility.UrlEncode(ei.Version));
-            sb.AppendFormat("<input type='hidden' name='license' value='{0}'/>", HttpUtility.UrlEncode(ei.License));
+            sb.AppendFormat("?Email={0}", HttpUtility.UrlEncode(_steps.Email));
+            sb.AppendFormat("&ProgramName={0}", HttpUtility.UrlEncode(ei.ProgramName));
+            sb.AppendFormat("&Version={0}", HttpUtility.UrlEncode(ei.Version));
+            sb.AppendFormat("&License={0}", HttpUtility.UrlEncode(ei.License));
 
-            sb.AppendFormat("<input type='hidden' name='reproductionsteps' value='{0}'/>", HttpUtility.UrlEncode(ei.Steps));
-            sb.AppendFormat("<input type='hidden' name='errormessage' value='{0}'/>", HttpUtility.UrlEncode(ei.GUIException.Message));
+            sb.AppendFormat("&Steps={0}", HttpUtility.UrlEncode(ei.Steps));
+            sb.AppendFormat("&Message={0}", HttpUtility.UrlEncode(ei.GUIException.Message));
 
             return sb.ToString();
         }

@@ -125,7 +125,7 @@ namespace CyreVan
             {
                 WebRequest request = WebRequest.Create(GenerateUrl());
                 // Only success or an exception matters; the response body is not read.
-                request.GetResponse();
+                request.GetResponse().Dispose();
 
                 return true;
             }

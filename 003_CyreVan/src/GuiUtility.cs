@@ -3,7 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
 using System.Windows.Input;
 
 namespace CyreVan
@@ -52,6 +55,27 @@ namespace CyreVan
 			}
 
 			return imgLocation;
+		}
+
+		internal static void CreateLabelWithHyperLink(TextBlock textBlock, string text)
+		{
+			// The text goes into the block as it is, except that each web address in it becomes a link
+			// that opens in the default browser; a sentence's closing mark stays out of the link.
+			int start = 0;
+			foreach (Match match in Regex.Matches(text, @"https?://\S*[^\s.,;:!?)]"))
+			{
+				Uri uri;
+				if (!Uri.TryCreate(match.Value, UriKind.Absolute, out uri))
+					continue;
+
+				textBlock.Inlines.Add(new Run(text.Substring(start, match.Index - start)));
+				Hyperlink link = new Hyperlink(new Run(match.Value)) { NavigateUri = uri };
+				link.RequestNavigate += (sender, e) => RunProcess(e.Uri.AbsoluteUri, string.Empty, ProcessWindowStyle.Normal, false);
+				textBlock.Inlines.Add(link);
+				start = match.Index + match.Length;
+			}
+
+			textBlock.Inlines.Add(new Run(text.Substring(start)));
 		}
 
 		internal static Window FindOpenWindow()

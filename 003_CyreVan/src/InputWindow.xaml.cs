@@ -10,6 +10,9 @@ namespace CyreVan
     {
         public string Input { get; private set; }
 
+        /// <summary>
+        /// Focus is requested on the text box, so typing goes there once the window shows.
+        /// </summary>
         public InputWindow(string title, string prompt)
         {
             InitializeComponent();
@@ -20,6 +23,7 @@ namespace CyreVan
 
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
+            // Input stays null unless OK is clicked.
             Input = inputTextBox.Text;
             DialogResult = true;
         }
