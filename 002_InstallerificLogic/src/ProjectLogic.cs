@@ -34,6 +34,7 @@ namespace Installerific.Logic
             if (!Directory.Exists(info.ProjectDirectory))
                 Directory.CreateDirectory(info.ProjectDirectory);
 
+            bool isDirty = info.IsDirty;
             EncryptSensitiveData(info);
             try
             {
@@ -46,6 +47,7 @@ namespace Installerific.Logic
             finally
             {
                 DecryptSensitiveData(info);
+                info.IsDirty = isDirty;
             }
 
             info.IsDirty = false;            

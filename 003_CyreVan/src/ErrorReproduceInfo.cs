@@ -12,9 +12,6 @@ namespace CyreVan
     /// </summary>
     public sealed class ErrorReproduceInfo : IDataErrorInfo, INotifyPropertyChanged
     {
-        /// <summary>
-        /// The steps that reproduce the error
-        /// </summary>
         public string ReproduceSteps
         {
             get
@@ -31,9 +28,6 @@ namespace CyreVan
             }
         }
 
-        /// <summary>
-        /// The e-mail address of the person reporting the error
-        /// </summary>
         public string Email
         {
             get
@@ -49,9 +43,6 @@ namespace CyreVan
                 }
             }
         }
-        /// <summary>
-        /// True if the values are validated
-        /// </summary>
         public bool IsValidationEnabled
         {
             get
@@ -107,9 +98,6 @@ namespace CyreVan
             }
         }
         private ErrorWindow.ErrorData _data = new ErrorWindow.ErrorData();
-        /// <summary>
-        /// Raised when a property changes
-        /// </summary>
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void RaisePropertyChanged(string propName)

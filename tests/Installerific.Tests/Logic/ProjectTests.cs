@@ -74,18 +74,21 @@ namespace Installerific.Tests.Logic
             Assert.False(loaded.IsDirty);
         }
 
-        [Fact]
-        public void SaveThatCannotWriteTheFile_KeepsTheSecretsPlainForTheNextSave()
+        [Theory]
+        [InlineData("signing-secret")]
+        [InlineData(null)]
+        public void SaveThatCannotWriteTheFile_KeepsTheSecretsPlainAndTheChangesUnsaved(string signingPassword)
         {
             string directory = RecordingBuildParms.NewTempDirectory();
             ProjectInfo info = NewProject(directory);
-            info.BuildOptions.DigitalSigningPassword = "signing-secret";
+            info.BuildOptions.DigitalSigningPassword = signingPassword;
             // A folder where the project file goes
             Directory.CreateDirectory(Path.Combine(directory, info.FileName));
 
             Assert.ThrowsAny<Exception>(() => new ProjectLogic().SaveProject(info));
 
-            Assert.Equal("signing-secret", info.BuildOptions.DigitalSigningPassword);
+            Assert.Equal(signingPassword, info.BuildOptions.DigitalSigningPassword);
+            Assert.True(info.IsDirty);
         }
 
         [Fact]
