@@ -97,6 +97,40 @@ namespace Installerific.Tests.Gui
         }
 
         [Fact]
+        public void ClosingKeepsTheWindowOpenWhenTheSaveFails()
+        {
+            // A file where the project folder should be, so the save throws.
+            string blocker = Path.GetTempFileName();
+            using (new TrialFirstRun(daysAgo: 1))
+                RunSta(() =>
+                {
+                    var seen = new List<string>();
+                    using (AnswerDialogs(seen, f =>
+                    {
+                        if (f.Text == "Save changes?")
+                            f.DialogResult = DialogResult.Yes;
+                        else
+                            f.Close();
+                    }))
+                    using (var form = new frmMainKrypton())
+                    {
+                        form.Show();
+                        ProjectInfo info = Field<ProjectInfo>(form, "_info");
+                        info.ProjectName = "Unsaved";
+                        info.ProjectDirectory = blocker;
+                        form.Close();
+
+                        // The nag, the save prompt and the save's error.
+                        Assert.Equal(3, seen.Count);
+                        Assert.True(form.Visible);
+                        info.IsDirty = false;
+                        form.Close();
+                    }
+                });
+            File.Delete(blocker);
+        }
+
+        [Fact]
         public void RegistrationRefusesTheKeyWithTheLicenceMessage()
         {
             using (new TrialFirstRun(daysAgo: 1))

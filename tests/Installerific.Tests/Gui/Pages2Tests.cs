@@ -79,6 +79,21 @@ namespace Installerific.Tests.Gui
         }
 
         [Fact]
+        public void PortableFtpKeepsTheSslProtocolPickedAfterATypedLetter()
+        {
+            var info = new ProjectInfo();
+            using (var form = new frmPortableFtp(info))
+            {
+                form.Show();
+                Find<CheckBox>(form, "chkEnableSSL").Checked = true;
+                Find<ComboBox>(form, "cboSslProtocol").Text = "T";
+                Find<ComboBox>(form, "cboSslProtocol").SelectedItem = "Tls12";
+            }
+
+            Assert.Equal(System.Security.Authentication.SslProtocols.Tls12, info.PortableInfo.FtpInfo.SslProtocol);
+        }
+
+        [Fact]
         public void ChocolateyDependencyReachesTheNuspec()
         {
             var info = new ProjectInfo { ProjectDirectory = RecordingBuildParms.NewTempDirectory(), InstallMode = InstallMode.Chocolatey };

@@ -22,6 +22,7 @@ namespace KellermanSoftware.Installerific
         private void btnVerifyAuto_Click(object sender, EventArgs e)
         {
             epValidation.SetError(txtAutoUpdateURL, string.Empty);
+            epValidation.SetError(txtAutoUpdateURL.TextBox, string.Empty);
             picOkAuto.Visible = false;
 
             if (string.IsNullOrEmpty(txtAutoUpdateURL.Text))

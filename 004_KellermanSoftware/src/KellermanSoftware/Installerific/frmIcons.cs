@@ -71,8 +71,8 @@ namespace KellermanSoftware.Installerific
                 {
                     // Asks for the 32x32 entry so the preview matches the 32x32 picture box; if
                     // the file has no such size, the closest entry is used.
-                    Icon bigIcon = new Icon(ms, new Size(32, 32));
-                    picIco.Image = Bitmap.FromHicon(bigIcon.Handle);
+                    using (Icon bigIcon = new Icon(ms, new Size(32, 32)))
+                        picIco.Image = Bitmap.FromHicon(bigIcon.Handle);
                 }
             }
         }
@@ -84,11 +84,11 @@ namespace KellermanSoftware.Installerific
 			if (File.Exists(image))
 			{
 				using (MemoryStream ms = new MemoryStream(File.ReadAllBytes(image)))
+				using (Image png = Image.FromStream(ms))
 				{
-                    // Image.FromStream needs its stream for the life of the image, yet this one is
-                    // disposed on leaving the block, so the preview leans on the PNG already being
-                    // decoded.
-                    pictureBox.Image = Image.FromStream(ms);
+                    // A copy of the decoded image, as Image.FromStream needs its stream for the
+                    // life of the image and this one is disposed on leaving the block.
+                    pictureBox.Image = new Bitmap(png);
 				}
 			}
 		}

@@ -440,8 +440,8 @@ namespace KellermanSoftware.Installerific
         }
 
         /// <summary>
-        /// Returns Yes after saving, No when there is nothing to save or when saving failed, and
-        /// Cancel when the user wants to stay. Callers stop only on Cancel.
+        /// Returns Yes after saving, No when there is nothing to save, and Cancel when the user
+        /// wants to stay or when saving failed. Callers stop only on Cancel.
         /// </summary>
         private DialogResult AskSave()
         {
@@ -470,8 +470,8 @@ namespace KellermanSoftware.Installerific
             }
 
             // Reached only when the prompt or the save threw. The error has been reported, and the
-            // caller proceeds as if No was chosen.
-            return DialogResult.No;
+            // caller stops as on Cancel, so the project and its changes stay open.
+            return DialogResult.Cancel;
             
         }
 

@@ -58,8 +58,8 @@ namespace KellermanSoftware.Installerific
             info.PortableInfo.PortableAutoUpdateUrl = txtAutoUpdateURL.Text;
             info.PortableInfo.FtpInfo.AppFtpPath = txtPortableAppPath.Text;
             info.PortableInfo.FtpInfo.EnableSSL = chkEnableSSL.Checked;
-            if(!string.IsNullOrEmpty(cboSslProtocol.Text))
-                info.PortableInfo.FtpInfo.SslProtocol = (SslProtocols) Enum.Parse(typeof(SslProtocols), cboSslProtocol.Text);
+            if (Enum.TryParse(cboSslProtocol.Text, out SslProtocols protocol))
+                info.PortableInfo.FtpInfo.SslProtocol = protocol;
 
             //Save the actual windows values
             _info.CopyFromPortableToWindowsFtp();            
