@@ -34,7 +34,7 @@ namespace Bucket_List
 		/// <summary>
 		/// A value of -1 means no entry is selected, which matches the list box's empty selection.
 		/// </summary>
-		private int _lastSelecetdIndex = -1;
+		private int _lastSelectedIndex = -1;
 
 		#endregion
 
@@ -50,11 +50,11 @@ namespace Bucket_List
 		{
 			get
 			{
-				return _lastSelecetdIndex;
+				return _lastSelectedIndex;
 			}
 			set
 			{
-				_lastSelecetdIndex = value;
+				_lastSelectedIndex = value;
 			}
 		}
 
