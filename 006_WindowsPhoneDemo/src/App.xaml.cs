@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.Resources;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Navigation;
 using Microsoft.Phone.Controls;
 using Microsoft.Phone.Shell;
@@ -96,10 +95,10 @@ public partial class App : Application
         // Create the frame but don't set it as RootVisual yet; this allows the splash
         // screen to remain active until the application is ready to render.
         RootFrame = new PhoneApplicationFrame();
-        ((Frame)RootFrame).Navigated += CompleteInitializePhoneApplication;
+        RootFrame.Navigated += CompleteInitializePhoneApplication;
 
         // Handle navigation failures
-        ((Frame)RootFrame).NavigationFailed += RootFrame_NavigationFailed;
+        RootFrame.NavigationFailed += RootFrame_NavigationFailed;
 
         // Ensure we don't initialize again
         phoneApplicationInitialized = true;
@@ -115,7 +114,7 @@ public partial class App : Application
         #pragma warning restore CS8604
 
         // Remove this handler since it is no longer needed
-        ((Frame)RootFrame).Navigated -= CompleteInitializePhoneApplication;
+        RootFrame.Navigated -= CompleteInitializePhoneApplication;
     }
 
     #endregion
