@@ -33,9 +33,9 @@ public class CustomerLogic
             SmartCache.Cache.Save(key, customer);
         }
 
-        var stop = DateTime.Now - start;
+        var elapsed = DateTime.Now - start;
         _customersSaved = true;
-        return Convert.ToInt32(stop.TotalMilliseconds);
+        return Convert.ToInt32(elapsed.TotalMilliseconds);
     }
 
     public int Load100Customers()
@@ -62,9 +62,9 @@ public class CustomerLogic
             customers.Add(SmartCache.Cache.Load<Customer>(key));
         }
 
-        var stop = DateTime.Now - start;
+        var elapsed = DateTime.Now - start;
         
-        return Convert.ToInt32(stop.TotalMilliseconds);
+        return Convert.ToInt32(elapsed.TotalMilliseconds);
     }
     #endregion
 
