@@ -9,7 +9,7 @@ using KellermanSoftware.NetFtpLibrary;
 // ReSharper disable once CheckNamespace
 namespace KellermanSoftware.Installerific
 {
-    using Common = KellermanSoftware.Common.Validation;
+    using Validation = KellermanSoftware.Common.Validation;
 
     public partial class frmPortableFtp : KryptonForm, ISubForm
     {
@@ -117,7 +117,7 @@ namespace KellermanSoftware.Installerific
                 return false;    
             }
 
-            if (!Common.IsValidURL(txtAutoUpdateURL.Text))
+            if (!Validation.IsValidURL(txtAutoUpdateURL.Text))
             {
                 epValidation.SetError(txtAutoUpdateURL, "Invalid URL");
                 return false;                
@@ -159,7 +159,7 @@ namespace KellermanSoftware.Installerific
                 return false;
             }
 
-            if (!Common.IsValidURL(txtDownloadURL.Text))
+            if (!Validation.IsValidURL(txtDownloadURL.Text))
             {
                 epValidation.SetError(txtDownloadURL, "Invalid URL");
                 return false;
