@@ -159,7 +159,7 @@ namespace KellermanSoftware.Installerific
         /// <returns></returns>
         private ISubForm ShowSubForm(string nodeName, bool forceShow)
         {
-            ISubForm val = _lastForm;
+            ISubForm subForm = _lastForm;
             // The page is rebuilt when forced, when nothing is selected yet, or when the node
             // differs from the last one shown. Otherwise the existing page is returned as is.
             // Callers that have just replaced _info must pass forceShow, because each page is
@@ -191,170 +191,170 @@ namespace KellermanSoftware.Installerific
                 if (nodeName == "nodeProductInformation")
                 {
                     frmProductInformationKrypton frm = new frmProductInformationKrypton(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeLicensing")
                 {
                     frmLicensing frm = new frmLicensing(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeWelcomePage")
                 {
                     frmWelcomePage frm = new frmWelcomePage(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeLicensingPage")
                 {
                     frmLicensingPage frm = new frmLicensingPage(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeDestinationPage")
                 {
                     frmDestinationPage frm = new frmDestinationPage(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeProgressPage")
                 {
                     frmProgressPage frm = new frmProgressPage(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeFinishPage")
                 {
                     frmFinishPage frm = new frmFinishPage(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeTheme")
                 {
                     frmTheme frm = new frmTheme(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeSplash")
                 {
                     frmSplash frm = new frmSplash(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeIcons")
                 {
                     frmIcons frm = new frmIcons(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeActions")
                 {
                     frmActions frm = new frmActions(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeAutoUpdate")
                 {
                     frmAutoUpdate frm = new frmAutoUpdate(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeFTP")
                 {
                     frmPortableFtp frm = new frmPortableFtp(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeBuildOptions")
                 {
                     frmBuildOptions frm = new frmBuildOptions(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeFiles")
                 {
                     frmFiles frm = new frmFiles(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeWebPages")
                 {
                     frmWebPages frm = new frmWebPages(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeDigitalSignature")
                 {
                     frmDigitalSigning frm = new frmDigitalSigning(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeMoreFlashDriveApps")
                 {
                     frmMoreFlashDriveApps frm = new frmMoreFlashDriveApps(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeChocolateyApplicationInformation")
                 {
                     frmChocolateyApplicationInformation frm = new frmChocolateyApplicationInformation(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeChocolateyAuthorInformation")
                 {
                     frmChocolateyAuthorInformation frm = new frmChocolateyAuthorInformation(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodePortableAppInformation")
                 {
                     frmPortableAppInformation frm = new frmPortableAppInformation(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeWindowsApplicationInformation")
                 {
                     frmWindowsApplicationInformation frm = new frmWindowsApplicationInformation(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeChocolateyShortcuts")
                 {
                     frmChocolateyShortcuts frm = new frmChocolateyShortcuts(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeChocolateyDependencies")
                 {
                     frmChocolateyDependencies frm = new frmChocolateyDependencies(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeChocolateyExternalInstaller")
                 {
                     frmChocolateyExternalInstaller frm = new frmChocolateyExternalInstaller(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeWindowsShortcuts")
                 {
                     frmWindowsShortcuts frm = new frmWindowsShortcuts(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
                 else if (nodeName == "nodeWindowsFTP")
                 {
                     frmWindowsFtp frm = new frmWindowsFtp(_info);
-                    val = frm;
+                    subForm = frm;
                     SetupForm(frm);
                 }
 
             }
 
-            _lastForm = val;
-            return val;
+            _lastForm = subForm;
+            return subForm;
         }
 
 
