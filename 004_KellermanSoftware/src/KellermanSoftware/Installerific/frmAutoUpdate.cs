@@ -47,22 +47,19 @@ namespace KellermanSoftware.Installerific
 
                     if (string.IsNullOrEmpty(auto.DownloadUrl))
                     {
-                        string message = "DownloadUrl is blank in the Auto Update File";
-                        epValidation.SetError(txtAutoUpdateURL.TextBox, message);
+                        epValidation.SetError(txtAutoUpdateURL.TextBox, "DownloadUrl is blank in the Auto Update File");
                         return;
                     }
 
                     if (!global::Installerific.Logic.WebUtil.WebPageExists(auto.DownloadUrl))
                     {
-                        string message = "File DownloadUrl does not exist: " + auto.DownloadUrl;
-                        epValidation.SetError(txtAutoUpdateURL.TextBox, message);
+                        epValidation.SetError(txtAutoUpdateURL.TextBox, "File DownloadUrl does not exist: " + auto.DownloadUrl);
                         return;
                     }
 
                     if (string.IsNullOrEmpty(auto.FileVersion))
                     {
-                        string message = "FileVersion is blank in the Auto Update File";
-                        epValidation.SetError(txtAutoUpdateURL.TextBox, message);
+                        epValidation.SetError(txtAutoUpdateURL.TextBox, "FileVersion is blank in the Auto Update File");
                         return;
                     }
 
@@ -71,14 +68,12 @@ namespace KellermanSoftware.Installerific
                 }
                 catch (Exception exDeserializing)
                 {
-                    string message = "Could not deserialize. " + exDeserializing.Message;
-                    epValidation.SetError(txtAutoUpdateURL.TextBox, message);
+                    epValidation.SetError(txtAutoUpdateURL.TextBox, "Could not deserialize. " + exDeserializing.Message);
                 }
             }
             catch (Exception ex)
             {
-                string message = "Could not download: " + txtAutoUpdateURL.Text + ", " + ex.Message;
-                epValidation.SetError(txtAutoUpdateURL.TextBox, message);
+                epValidation.SetError(txtAutoUpdateURL.TextBox, "Could not download: " + txtAutoUpdateURL.Text + ", " + ex.Message);
             }
         }
 
