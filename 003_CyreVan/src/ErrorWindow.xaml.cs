@@ -57,7 +57,7 @@ namespace CyreVan
             }
         }
 
-        private void SendByEmailButton_Click(object sender, RoutedEventArgs e)
+        private void SendReportButton_Click(object sender, RoutedEventArgs e)
         {
             // Validation stays off until Send is pressed, so empty fields show no errors while the
             // user is still typing.
@@ -84,7 +84,7 @@ namespace CyreVan
                 if (!SendByWebRequest())
                     return;
             }
-            else if (!OutlookEmail())
+            else if (!SendByMailClient())
             {
                 ManualEmail(_m_ErrorInformation.GetManualEmailMessage());
                 return;
@@ -94,7 +94,7 @@ namespace CyreVan
             Close();
         }
 
-        private void SaveToFileButton_Click(object sender, RoutedEventArgs e)
+        private void DontSendButton_Click(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -160,7 +160,7 @@ namespace CyreVan
             return sb.ToString();
         }
 
-        private bool OutlookEmail()
+        private bool SendByMailClient()
         {
             try
             {
