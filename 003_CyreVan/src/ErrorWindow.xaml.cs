@@ -20,8 +20,8 @@ namespace CyreVan
     {
         #region Instance and Private Fields
 
-        private readonly ErrorReproduceInfo _m_Info = new ErrorReproduceInfo();
-        private readonly ErrorInformation _m_ErrorInformation;
+        private readonly ErrorReproduceInfo _reproduceInfo = new ErrorReproduceInfo();
+        private readonly ErrorInformation _errorInformation;
         #endregion
 
         public ErrorWindow(ErrorInformation errorInformation)
@@ -31,11 +31,11 @@ namespace CyreVan
             // While this window is open, GuiException shows errors in a message box; every closing
             // path resets the flag.
             GuiException.MessageBoxErrorHandler = true;
-            _m_ErrorInformation = errorInformation;
+            _errorInformation = errorInformation;
 
             GuiUtility.HideWaitCursor();
-            this.DataContext = _m_Info;
-            // Details bind to the error itself, while the input fields bind to _m_Info.
+            this.DataContext = _reproduceInfo;
+            // Details bind to the error itself, while the input fields bind to _reproduceInfo.
             DetailsExpander.DataContext = errorInformation;
         }
 
@@ -49,7 +49,7 @@ namespace CyreVan
         {
             try
             {
-                GuiUtility.SaveTextAndOpen(_m_ErrorInformation.GetNotepadMessage());
+                GuiUtility.SaveTextAndOpen(_errorInformation.GetNotepadMessage());
             }
             catch (Exception ex)
             {
@@ -61,7 +61,7 @@ namespace CyreVan
         {
             // Validation stays off until Send is pressed, so empty fields show no errors while the
             // user is still typing.
-            _m_Info.IsValidationEnabled = true;
+            _reproduceInfo.IsValidationEnabled = true;
 
             // UpdateSource forces validation even for fields the user never edited, which
             // Validation.GetHasError then reflects.
@@ -74,7 +74,7 @@ namespace CyreVan
             if (Validation.GetHasError(StepsTextBox) || Validation.GetHasError(EmailTextBox))
                 return;
 
-            _m_ErrorInformation.Steps = _m_Info.ReproduceSteps;
+            _errorInformation.Steps = _reproduceInfo.ReproduceSteps;
 
             // Web first when a default URL opens, otherwise the mail client. A failed web send has
             // already opened the mail link, so returning keeps the window open; the same holds
@@ -86,7 +86,7 @@ namespace CyreVan
             }
             else if (!SendByMailClient())
             {
-                ManualEmail(_m_ErrorInformation.GetManualEmailMessage());
+                ManualEmail(_errorInformation.GetManualEmailMessage());
                 return;
             }
 
@@ -100,11 +100,11 @@ namespace CyreVan
             {
                 // "Don't Send" removes the screenshot and event-log files meant as attachments;
                 // the window closes even if a delete throws.
-                if (File.Exists(_m_ErrorInformation.ScreenShot))
-                    File.Delete(_m_ErrorInformation.ScreenShot);
+                if (File.Exists(_errorInformation.ScreenShot))
+                    File.Delete(_errorInformation.ScreenShot);
 
-                if (File.Exists(_m_ErrorInformation.EventLogText))
-                    File.Delete(_m_ErrorInformation.EventLogText);
+                if (File.Exists(_errorInformation.EventLogText))
+                    File.Delete(_errorInformation.EventLogText);
 
                 GuiException.MessageBoxErrorHandler = false;
                 Close();
@@ -136,7 +136,7 @@ namespace CyreVan
                 GuiException.HandleException(ex);
 
                 //send this message after the exception was handled above
-                ManualEmail(_m_ErrorInformation.GetManualEmailMessage());
+                ManualEmail(_errorInformation.GetManualEmailMessage());
                 return false;
             }
         }
@@ -150,12 +150,12 @@ namespace CyreVan
 
             // Each value is URL-encoded so that spaces, '&' or '=' in the steps or message cannot
             // split the query string.
-            sb.AppendFormat("?Email={0}", HttpUtility.UrlEncode(_m_Info.Email));
-            sb.AppendFormat("&ProgramName={0}", HttpUtility.UrlEncode(_m_ErrorInformation.ProgramName));
-            sb.AppendFormat("&Version={0}", HttpUtility.UrlEncode(_m_ErrorInformation.Version));
-            sb.AppendFormat("&License={0}", HttpUtility.UrlEncode(_m_ErrorInformation.License));
-            sb.AppendFormat("&Steps={0}", HttpUtility.UrlEncode(_m_ErrorInformation.Steps));
-            sb.AppendFormat("&Message={0}", HttpUtility.UrlEncode(_m_ErrorInformation.GUIException.Message));
+            sb.AppendFormat("?Email={0}", HttpUtility.UrlEncode(_reproduceInfo.Email));
+            sb.AppendFormat("&ProgramName={0}", HttpUtility.UrlEncode(_errorInformation.ProgramName));
+            sb.AppendFormat("&Version={0}", HttpUtility.UrlEncode(_errorInformation.Version));
+            sb.AppendFormat("&License={0}", HttpUtility.UrlEncode(_errorInformation.License));
+            sb.AppendFormat("&Steps={0}", HttpUtility.UrlEncode(_errorInformation.Steps));
+            sb.AppendFormat("&Message={0}", HttpUtility.UrlEncode(_errorInformation.GUIException.Message));
 
             return sb.ToString();
         }
@@ -164,17 +164,17 @@ namespace CyreVan
         {
             try
             {
-                string subject = string.Concat("Error Report: ", _m_ErrorInformation.ProgramName);
+                string subject = string.Concat("Error Report: ", _errorInformation.ProgramName);
 
                 // Steps are copied here too, so the XML body carries the user's text.
-                _m_ErrorInformation.Steps = _m_Info.ReproduceSteps;
+                _errorInformation.Steps = _reproduceInfo.ReproduceSteps;
 
                 var mapi = new Win32Mapi.Mapi();
-                mapi.AddRecip(string.Empty, _m_ErrorInformation.SupportEmail, false);
+                mapi.AddRecip(string.Empty, _errorInformation.SupportEmail, false);
                 // Both files go out as attachments alongside the XML report.
-                mapi.Attach(_m_ErrorInformation.ScreenShot);
-                mapi.Attach(_m_ErrorInformation.EventLogText);
-                mapi.Send(subject, _m_ErrorInformation.GetXMLMessage());
+                mapi.Attach(_errorInformation.ScreenShot);
+                mapi.Attach(_errorInformation.EventLogText);
+                mapi.Send(subject, _errorInformation.GetXMLMessage());
                 return true;
             }
             catch (Exception ex)
