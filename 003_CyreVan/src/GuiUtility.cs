@@ -109,17 +109,17 @@ namespace CyreVan
 			return TryOpenUrl(string.Empty, silent);
 		}
 
-		internal static bool TryOpenUrl(string ipAddress, bool silent)
+		internal static bool TryOpenUrl(string url, bool silent)
 		{
 			try
 			{
 				// Null or empty falls back to the Google home page.
-				if (string.IsNullOrEmpty(ipAddress))
+				if (string.IsNullOrEmpty(url))
 				{
-					ipAddress = @"http://www.google.com";
+					url = @"http://www.google.com";
 				}
 				
-				WebRequest request = WebRequest.Create(ipAddress);
+				WebRequest request = WebRequest.Create(url);
 
 				// Any error from the request or response ends in the catch and returns false.
 				using (var response = request.GetResponse())
