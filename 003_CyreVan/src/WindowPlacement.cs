@@ -45,9 +45,8 @@ namespace CyreVan
             {
                 try
                 {
-                    byte[] encoding = WindowPlacement.enc.GetBytes(placementXml);
-                    memoryStream = new MemoryStream(encoding);
-                    placement = (WINDOWPLACEMENT)WindowPlacement.serializer.Deserialize((Stream)memoryStream);
+                    memoryStream = new MemoryStream(WindowPlacement.enc.GetBytes(placementXml));
+                    placement = (WINDOWPLACEMENT)WindowPlacement.serializer.Deserialize(memoryStream);
                     placement.length = Marshal.SizeOf(typeof(WINDOWPLACEMENT));
                     placement.flags = 0;
                     placement.showCmd = placement.showCmd == 2 ? 1 : placement.showCmd;
@@ -70,11 +69,10 @@ namespace CyreVan
             WindowPlacement.GetWindowPlacement(windowHandle, out placement);
             using (MemoryStream memoryStream = new MemoryStream())
             {
-                using (XmlTextWriter xmlTextWriter = new XmlTextWriter((Stream)memoryStream, Encoding.UTF8))
+                using (XmlTextWriter xmlTextWriter = new XmlTextWriter(memoryStream, Encoding.UTF8))
                 {
-                    WindowPlacement.serializer.Serialize((XmlWriter)xmlTextWriter, (object)placement);
-                    byte[] xmlBytes = memoryStream.ToArray();
-                    return WindowPlacement.enc.GetString(xmlBytes);
+                    WindowPlacement.serializer.Serialize(xmlTextWriter, placement);
+                    return WindowPlacement.enc.GetString(memoryStream.ToArray());
                 }
             }
         }
