@@ -65,11 +65,11 @@ namespace CyreVan
             //Handle the manual data collection
             _steps.IsValidationEnabled = true;
 
-            BindingExpression be = txtEmail.GetBindingExpression(TextBox.TextProperty);
-            ((BindingExpressionBase)be).UpdateSource();
+            BindingExpression emailBinding = txtEmail.GetBindingExpression(TextBox.TextProperty);
+            emailBinding.UpdateSource();
 
-            BindingExpressionBase bindingExpressionBase = txtReproduceSteps.GetBindingExpression(TextBox.TextProperty);
-            ((BindingExpressionBase)bindingExpressionBase).UpdateSource();
+            BindingExpressionBase stepsBinding = txtReproduceSteps.GetBindingExpression(TextBox.TextProperty);
+            stepsBinding.UpdateSource();
 
             if (Validation.GetHasError(txtEmail))
                 return;
@@ -81,7 +81,7 @@ namespace CyreVan
 
             if (GuiUtility.IsInternetConnected(false))
             {
-                if (ManualEmail() == false)
+                if (SendByWebRequest() == false)
                     return;
             }
             else
@@ -168,13 +168,13 @@ namespace CyreVan
             }
         }
 
-        private bool ManualEmail()
+        private bool SendByWebRequest()
         {
             //Handle the manual email report
             try
             {
                 //Build the content
-                WebRequest request = WebRequest.Create(Content());
+                WebRequest request = WebRequest.Create(GenerateUrl());
 
                 request.GetResponse().Dispose();
                 return true;
@@ -187,7 +187,7 @@ namespace CyreVan
             }
         }
 
-        private string Content()
+        private string GenerateUrl()
         {
             //Build up the content
             StringBuilder sb = new StringBuilder();

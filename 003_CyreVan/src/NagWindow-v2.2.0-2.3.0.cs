@@ -24,8 +24,7 @@ namespace CyreVan
 
         private void ButtonBuy_Click(object sender, RoutedEventArgs e)
         {
-            string url = _buyNowLink;
-            ProcessUtil.Shell(url, string.Empty, System.Diagnostics.ProcessWindowStyle.Maximized, false);
+            ProcessUtil.Shell(_buyNowLink, string.Empty, System.Diagnostics.ProcessWindowStyle.Maximized, false);
         }
 
         private void ButtonEnterCode_Click(object sender, RoutedEventArgs e)
