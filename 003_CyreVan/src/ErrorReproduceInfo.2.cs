@@ -18,7 +18,7 @@ namespace CyreVan
 
         private string _reproduceSteps;
         private string _email;
-        private RegistrationInfo.ChangeNotifier _errorImplementation = new RegistrationInfo.ChangeNotifier();
+        private RegistrationInfo.ChangeNotifier _notifier = new RegistrationInfo.ChangeNotifier();
 
         #endregion
       
@@ -70,8 +70,8 @@ namespace CyreVan
         /// </summary>
         public bool IsValidationEnabled
         {
-            get { return _errorImplementation.ValidationEnabled; }
-            set { _errorImplementation.ValidationEnabled = value; }
+            get { return _notifier.ValidationEnabled; }
+            set { _notifier.ValidationEnabled = value; }
         }
 
         /// <summary>
@@ -152,8 +152,8 @@ namespace CyreVan
         {
             // Handlers are kept on the shared notifier, so NotifyPropertyChanged reads them from
             // there rather than from a field of this class.
-            add { _errorImplementation.PropertyChangedHandler += value; }
-            remove { _errorImplementation.PropertyChangedHandler -= value; }
+            add { _notifier.PropertyChangedHandler += value; }
+            remove { _notifier.PropertyChangedHandler -= value; }
         }
 
         #endregion
@@ -163,8 +163,8 @@ namespace CyreVan
         private void NotifyPropertyChanged(string propertyName)
         {
             // With no subscribers, nothing is raised.
-            if (_errorImplementation.PropertyChangedHandler != null)
-                _errorImplementation.PropertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
+            if (_notifier.PropertyChangedHandler != null)
+                _notifier.PropertyChangedHandler(this, new PropertyChangedEventArgs(propertyName));
         }
 
         #endregion
