@@ -120,9 +120,9 @@ namespace Installerific.Logic
 
         internal sealed class Ⴀ
         {
-            internal global::Ⴍ.PortableLauncherParameters Ⴅ;
+            internal Helpers.PortableLauncherParameters Ⴅ;
 
-            internal List<global::Ⴍ.PortableFileSystemAction> Ⴐ;
+            internal List<Helpers.PortableFileSystemAction> Ⴐ;
 
             internal List<Helpers.PortableRegistryAction> Ⴈ;
         }

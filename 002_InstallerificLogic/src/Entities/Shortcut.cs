@@ -1,4 +1,3 @@
-using Ⴍ;
 using System;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Installerific.Logic.BuildTasks.CommonTasks;
-using Ⴍ;
 
 namespace Installerific.Logic.Entities
 {

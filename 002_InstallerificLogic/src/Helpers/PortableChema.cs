@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Text.RegularExpressions;
-using Ⴍ;
 
 namespace Installerific.Logic.Helpers
 {

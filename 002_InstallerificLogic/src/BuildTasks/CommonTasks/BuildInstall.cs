@@ -5,7 +5,6 @@ using Installerific.Logic.Entities;
 using Microsoft.Build.Framework;
 
 using System.IO;
-using Ⴍ;
 
 namespace Installerific.Logic.BuildTasks.CommonTasks
 {

@@ -1,5 +1,4 @@
 using System.IO;
-using Ⴍ;
 using Installerific.Logic.Entities;
 using Installerific.Logic.BuildTasks.Chocolatey;
 using Installerific.Logic.BuildTasks.WindowsInstall;

@@ -5,7 +5,6 @@ using System.IO;
 using KellermanSoftware.ConfigHelper;
 using Installerific.Logic.Entities;
 using Installerific.Logic.Helpers;
-using Ⴍ;
 using Newtonsoft.Json;
 
 namespace Installerific.Logic.BuildTasks.Portable

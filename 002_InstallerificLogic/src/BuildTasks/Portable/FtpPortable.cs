@@ -120,6 +120,6 @@ namespace Installerific.Logic.BuildTasks.Portable
             return exception.Message;
         }
 
-        private Ⴍ.PortableLauncherParameters.BuildContext _context = new Ⴍ.PortableLauncherParameters.BuildContext();
+        private Helpers.PortableLauncherParameters.BuildContext _context = new Helpers.PortableLauncherParameters.BuildContext();
     }
 }

@@ -3,7 +3,7 @@ using Installerific.Logic.BuildTasks.CommonTasks;
 using Installerific.Logic.Entities;
 using System.Text.RegularExpressions;
 
-namespace Ⴍ
+namespace Installerific.Logic.Helpers
 {
     internal sealed class PortableFileSystemAction
     {

@@ -1,6 +1,6 @@
 using static Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller;
 
-namespace Ⴍ
+namespace Installerific.Logic.Helpers
 {
     internal sealed class PortableLauncherParameters
     {
