@@ -7,6 +7,6 @@ namespace Installerific.Logic
     /// <summary>Characters that no Windows file name may hold, and those of this system.</summary>
     public static class BadFileCharacters
     {
-        public static readonly IEnumerable<char> Ⴀ = "\\/:*?\"<>|".Union(Path.GetInvalidFileNameChars()).ToArray();
+        public static readonly IEnumerable<char> Characters = "\\/:*?\"<>|".Union(Path.GetInvalidFileNameChars()).ToArray();
     }
 }

@@ -9,23 +9,23 @@ namespace Installerific.Logic
 {
     public class SetupShortcutsLogic
     {
-        private readonly CopyProjectJson.Ⴅ _project;
+        private readonly CopyProjectJson.ProjectHolder _project;
         private readonly string _previousExePath;
 
         public SetupShortcutsLogic(ProjectInfo info, string previousExe)
         {
-            _project = new CopyProjectJson.Ⴅ
+            _project = new CopyProjectJson.ProjectHolder
             {
-                Ⴗ = info
+                Info = info
             };
             _previousExePath = previousExe;
         }
 
         public void SetupShortcuts()
         {
-            _project.Ⴗ.EnsureChildren();
-            AddDefaultShortcuts(_project.Ⴗ.ChocolateyInfo.ChocolateyShortcuts);
-            AddDefaultShortcuts(_project.Ⴗ.WindowsInfo.WindowsShortcuts);
+            _project.Info.EnsureChildren();
+            AddDefaultShortcuts(_project.Info.ChocolateyInfo.ChocolateyShortcuts);
+            AddDefaultShortcuts(_project.Info.WindowsInfo.WindowsShortcuts);
         }
 
         private void AddDefaultShortcuts(List<Shortcut> shortcuts)
@@ -34,12 +34,12 @@ namespace Installerific.Logic
             {
                 shortcuts.Clear();
             }
-            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 903, 'έ');
+            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 903, 'έ');
             shortcuts.Add(new Shortcut
             {
                 ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.Desktop, 'ξ', 909),
-                Name = _project.Ⴗ.ProductName,
-                Description = _project.Ⴗ.ProductName,
+                Name = _project.Info.ProductName,
+                Description = _project.Info.ProductName,
                 FilePath = icon,
                 IconPath = icon
             });
@@ -47,8 +47,8 @@ namespace Installerific.Logic
             {
                 ShortcutFolder = GetShortcutFolder(),
                 ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.StartMenu, 'Ά', 949),
-                Name = _project.Ⴗ.ProductName,
-                Description = _project.Ⴗ.ProductName,
+                Name = _project.Info.ProductName,
+                Description = _project.Info.ProductName,
                 FilePath = icon,
                 IconPath = icon
             });
@@ -57,27 +57,27 @@ namespace Installerific.Logic
 
         private string GetShortcutFolder()
         {
-            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.Author, 874, '́'), 725, '˹');
-            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.ProductName, 951, 'Μ'), 339, 'ſ');
+            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.Author, 874, '́'), 725, '˹');
+            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.ProductName, 951, 'Μ'), 339, 'ſ');
             return CopyProjectJson.Ⴐ<string>(authorName, 966, 901)
                 ? CopyProjectJson.Ⴐ<string>(productName, 200, 139)
                     ? string.Empty
                     : productName
                 : CopyProjectJson.Ⴐ<string>(authorName, 836, 775) && !CopyProjectJson.Ⴐ<string>(productName, 771, 832)
-                    ? _project.Ⴗ.ProductName
+                    ? _project.Info.ProductName
                     : !CopyProjectJson.Ⴐ<string>(authorName, 944, 1011)
                         ? CopyProjectJson.Ⴐ<string>(productName, 632, 571)
-                            ? _project.Ⴗ.Author
+                            ? _project.Info.Author
                             : productName
-                        : _project.Ⴗ.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
+                        : _project.Info.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
                             ? productName
                             : authorName + SearchReplaceProject.Ⴓ(820537020, 6L, 4) + productName;
         }
 
         private void AddExeShortcuts(List<Shortcut> shortcuts)
         {
-            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 996, 'ώ');
-            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Ⴗ.EXELocation, 798, '̭');
+            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 996, 'ώ');
+            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Info.EXELocation, 798, '̭');
             string[] searchPatterns =
             {
                 Defaults.Ⴍ(null, 6L, 3, 102440871),
@@ -118,13 +118,13 @@ namespace Installerific.Logic
             CopyBaseInstallToUninstaller.Ⴀ();
         }
 
-        internal sealed class Ⴀ
+        internal sealed class ChemaValues
         {
-            internal Helpers.PortableLauncherParameters Ⴅ;
+            internal Helpers.PortableLauncherParameters LauncherParameters;
 
-            internal List<Helpers.PortableFileSystemAction> Ⴐ;
+            internal List<Helpers.PortableFileSystemAction> FileSystemActions;
 
-            internal List<Helpers.PortableRegistryAction> Ⴈ;
+            internal List<Helpers.PortableRegistryAction> RegistryActions;
         }
     }
 }

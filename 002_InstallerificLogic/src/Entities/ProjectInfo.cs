@@ -389,7 +389,7 @@ namespace Installerific.Logic.Entities
         {
             get
             {
-                string badCharacters = new string(BadFileCharacters.Ⴀ.ToArray()) + " ";
+                string badCharacters = new string(BadFileCharacters.Characters.ToArray()) + " ";
 
                 string z = ProjectName + @"_setup";
 

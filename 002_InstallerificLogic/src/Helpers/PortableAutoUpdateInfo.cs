@@ -8,7 +8,7 @@ namespace Installerific.Logic.Helpers
 {
     internal sealed class PortableAutoUpdateInfo
     {
-        private Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.ႳႭ searchReplace = new Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.ႳႭ();
+        private Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.TextHolder url = new Installerific.Logic.BuildTasks.CommonTasks.SearchReplaceProject.TextHolder();
 
         public PortableAutoUpdateInfo()
         {
@@ -24,11 +24,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return searchReplace.Ⴓ;
+                return url.Text;
             }
             set
             {
-                searchReplace.Ⴓ = value;
+                url.Text = value;
             }
         }
 

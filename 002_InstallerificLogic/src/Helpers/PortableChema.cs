@@ -7,8 +7,8 @@ namespace Installerific.Logic.Helpers
 {
     internal sealed class PortableChema
     {
-        private PortableAutoUpdateInfo helper;
-        private Installerific.Logic.SetupShortcutsLogic.Ⴀ values = new Installerific.Logic.SetupShortcutsLogic.Ⴀ();
+        private PortableAutoUpdateInfo autoUpdateInfo;
+        private Installerific.Logic.SetupShortcutsLogic.ChemaValues values = new Installerific.Logic.SetupShortcutsLogic.ChemaValues();
 
         public PortableChema()
         {
@@ -24,11 +24,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return values.Ⴅ;
+                return values.LauncherParameters;
             }
             set
             {
-                values.Ⴅ = value;
+                values.LauncherParameters = value;
             }
         }
 
@@ -36,11 +36,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return values.Ⴐ;
+                return values.FileSystemActions;
             }
             set
             {
-                values.Ⴐ = value;
+                values.FileSystemActions = value;
             }
         }
 
@@ -48,11 +48,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return values.Ⴈ;
+                return values.RegistryActions;
             }
             set
             {
-                values.Ⴈ = value;
+                values.RegistryActions = value;
             }
         }
 
@@ -60,11 +60,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return helper;
+                return autoUpdateInfo;
             }
             set
             {
-                helper = value;
+                autoUpdateInfo = value;
             }
         }
 

@@ -11,7 +11,7 @@ namespace Installerific.Logic.Helpers
 
         private string _destination;
 
-        private SearchReplaceProject.ႳႭ _category = new SearchReplaceProject.ႳႭ();
+        private SearchReplaceProject.TextHolder _category = new SearchReplaceProject.TextHolder();
 
         public PortableFileSystemAction(FileSystemAction action)
         {
@@ -22,8 +22,8 @@ namespace Installerific.Logic.Helpers
 
         public string Category
         {
-            get => _category.Ⴓ;
-            set => _category.Ⴓ = value;
+            get => _category.Text;
+            set => _category.Text = value;
         }
 
         public string Source

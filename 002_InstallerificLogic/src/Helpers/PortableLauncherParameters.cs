@@ -15,24 +15,24 @@ namespace Installerific.Logic.Helpers
             }
         }
 
-        private Ⴃ _values;
+        private LauncherValues _values;
 
         public string File
         {
-            get => _values.Ⴀ;
-            set => _values.Ⴀ = value;
+            get => _values.File;
+            set => _values.File = value;
         }
 
         public string SplashName
         {
-            get => _values.Ⴗ;
-            set => _values.Ⴗ = value;
+            get => _values.SplashName;
+            set => _values.SplashName = value;
         }
 
         public string Parameters
         {
-            get => _values.Ⴐ;
-            set => _values.Ⴐ = value;
+            get => _values.Parameters;
+            set => _values.Parameters = value;
         }
 
         internal static long GetSumOfFileSizeForPath<TPath>(TPath path, int key, int check) where TPath : class

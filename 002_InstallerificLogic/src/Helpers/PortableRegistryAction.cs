@@ -4,7 +4,7 @@ namespace Installerific.Logic.Helpers
     {
         private string location;
         private string entryValue;
-        private Installerific.Logic.BuildTasks.CommonTasks.DigitalSigning.Ⴄ details;
+        private Installerific.Logic.BuildTasks.CommonTasks.DigitalSigning.RegistryActionDetails details;
 
         public PortableRegistryAction(Installerific.Logic.Entities.RegistryAction action)
         {
@@ -24,11 +24,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return details.Ⴀ;
+                return details.Category;
             }
             set
             {
-                details.Ⴀ = value;
+                details.Category = value;
             }
         }
 
@@ -48,11 +48,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return details.Ⴍ;
+                return details.ValueType;
             }
             set
             {
-                details.Ⴍ = value;
+                details.ValueType = value;
             }
         }
 

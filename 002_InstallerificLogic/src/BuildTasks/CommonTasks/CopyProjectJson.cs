@@ -61,9 +61,9 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             return string.Format((string)(object)format, arg0, arg1, arg2);
         }
 
-        internal sealed class Ⴅ
+        internal sealed class ProjectHolder
         {
-            internal Entities.ProjectInfo Ⴗ;
+            internal Entities.ProjectInfo Info;
         }
     }
 }

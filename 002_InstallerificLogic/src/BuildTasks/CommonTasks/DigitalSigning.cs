@@ -103,11 +103,11 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             }
         }
 
-        internal struct Ⴄ
+        internal struct RegistryActionDetails
         {
-            internal string Ⴀ;
+            internal string Category;
 
-            internal string Ⴍ;
+            internal string ValueType;
         }
     }
 }

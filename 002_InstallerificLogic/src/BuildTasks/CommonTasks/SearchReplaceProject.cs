@@ -77,9 +77,9 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         /// <summary>Holder of one text field.</summary>
-        internal sealed class ႳႭ
+        internal sealed class TextHolder
         {
-            internal string Ⴓ;
+            internal string Text;
         }
     }
 }

@@ -44,13 +44,13 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             return Path.Combine((string)(object)first, (string)(object)second);
         }
 
-        internal struct Ⴃ
+        internal struct LauncherValues
         {
-            internal string Ⴀ;
+            internal string File;
 
-            internal string Ⴗ;
+            internal string SplashName;
 
-            internal string Ⴐ;
+            internal string Parameters;
         }
     }
 }
