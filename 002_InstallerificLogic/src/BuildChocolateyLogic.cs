@@ -38,7 +38,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static object Ⴓ<T0, T1, T2>(T0 format, T1 first, T2 second, int selector, char key) where T0 : class where T1 : class where T2 : class
+        internal static object Format<T0, T1, T2>(T0 format, T1 first, T2 second, int selector, char key) where T0 : class where T1 : class where T2 : class
         {
             if ((selector ^ key) - 113 != 0)
             {

@@ -56,7 +56,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴈ<T>(T path, int selector, int key) where T : class
+        internal static string ReadAllText<T>(T path, int selector, int key) where T : class
         {
             if ((selector ^ key) - 127 != 0)
             {
@@ -67,7 +67,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static void Ⴀ<T>(T ftp, bool value, char selector, int key) where T : FTP
+        internal static void SetEnableSsl<T>(T ftp, bool value, char selector, int key) where T : FTP
         {
             if ((selector ^ key) - 37 == 0)
             {

@@ -33,7 +33,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string[] ႠႨ<T0, T1>(T0 path, T1 searchPattern, char selector, int key) where T0 : class where T1 : class
+        internal static string[] GetFiles<T0, T1>(T0 path, T1 searchPattern, char selector, int key) where T0 : class where T1 : class
         {
             if ((selector ^ key) - 22 != 0)
             {

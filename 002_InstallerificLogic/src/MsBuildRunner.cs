@@ -38,7 +38,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴓ(int selector, char key)
+        internal static string GetBaseDirectory(int selector, char key)
         {
             if ((selector ^ key) - 31 != 0)
             {

@@ -432,7 +432,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string ႨႷ<T0>(T0 value, char selector, int key) where T0 : class
+        internal static string ConvertToString<T0>(T0 value, char selector, int key) where T0 : class
         {
             if ((selector ^ key) - 51 != 0)
             {
@@ -443,7 +443,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string ႨႳ<T0>(T0 value, int startIndex, int selector, int key) where T0 : class
+        internal static string Substring<T0>(T0 value, int startIndex, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 76 != 0)
             {

@@ -30,14 +30,14 @@ namespace Installerific.Logic
 
         private void AddDefaultShortcuts(List<Shortcut> shortcuts)
         {
-            if (!CopyProjectJson.Ⴐ<string>(_previousExePath, 498, 433))
+            if (!CopyProjectJson.IsNullOrEmpty<string>(_previousExePath, 498, 433))
             {
                 shortcuts.Clear();
             }
             string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 903, 'έ');
             shortcuts.Add(new Shortcut
             {
-                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.Desktop, 'ξ', 909),
+                ShortcutType = ProjectLogic.ConvertToString<object>(ShortcutType.Desktop, 'ξ', 909),
                 Name = _project.Info.ProductName,
                 Description = _project.Info.ProductName,
                 FilePath = icon,
@@ -46,7 +46,7 @@ namespace Installerific.Logic
             shortcuts.Add(new Shortcut
             {
                 ShortcutFolder = GetShortcutFolder(),
-                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.StartMenu, 'Ά', 949),
+                ShortcutType = ProjectLogic.ConvertToString<object>(ShortcutType.StartMenu, 'Ά', 949),
                 Name = _project.Info.ProductName,
                 Description = _project.Info.ProductName,
                 FilePath = icon,
@@ -59,14 +59,14 @@ namespace Installerific.Logic
         {
             string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.Author, 874, '́'), 725, '˹');
             string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.ProductName, 951, 'Μ'), 339, 'ſ');
-            return CopyProjectJson.Ⴐ<string>(authorName, 966, 901)
-                ? CopyProjectJson.Ⴐ<string>(productName, 200, 139)
+            return CopyProjectJson.IsNullOrEmpty<string>(authorName, 966, 901)
+                ? CopyProjectJson.IsNullOrEmpty<string>(productName, 200, 139)
                     ? string.Empty
                     : productName
-                : CopyProjectJson.Ⴐ<string>(authorName, 836, 775) && !CopyProjectJson.Ⴐ<string>(productName, 771, 832)
+                : CopyProjectJson.IsNullOrEmpty<string>(authorName, 836, 775) && !CopyProjectJson.IsNullOrEmpty<string>(productName, 771, 832)
                     ? _project.Info.ProductName
-                    : !CopyProjectJson.Ⴐ<string>(authorName, 944, 1011)
-                        ? CopyProjectJson.Ⴐ<string>(productName, 632, 571)
+                    : !CopyProjectJson.IsNullOrEmpty<string>(authorName, 944, 1011)
+                        ? CopyProjectJson.IsNullOrEmpty<string>(productName, 632, 571)
                             ? _project.Info.Author
                             : productName
                         : _project.Info.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
@@ -87,7 +87,7 @@ namespace Installerific.Logic
             List<string> matches = new List<string>();
             foreach (string searchPattern in searchPatterns)
             {
-                matches.AddRange(ZipInstall.Ⴍ<string, string>(exeFolder, searchPattern, SearchOption.AllDirectories, 178, 204));
+                matches.AddRange(ZipInstall.GetFiles<string, string>(exeFolder, searchPattern, SearchOption.AllDirectories, 178, 204));
             }
             foreach (string match in matches)
             {
@@ -98,7 +98,7 @@ namespace Installerific.Logic
                      !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
                 {
                     string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');
-                    string relativePath = ProjectLogic.ႨႳ<string>(match, GatherFileStatistics.Ⴈ<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
+                    string relativePath = ProjectLogic.Substring<string>(match, GatherFileStatistics.GetLength<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
                     shortcuts.Add(new Shortcut
                     {
                         ShortcutFolder = GetShortcutFolder(),

@@ -75,7 +75,7 @@ namespace Installerific.Logic
 
 
         [System.Security.SecuritySafeCritical]
-        internal static bool Ⴃ<T0>(T0 directory, char selector, char key) where T0 : class
+        internal static bool DirectoryExists<T0>(T0 directory, char selector, char key) where T0 : class
         {
             if ((selector ^ key) - 95 != 0)
             {

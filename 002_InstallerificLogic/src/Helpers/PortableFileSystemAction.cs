@@ -15,7 +15,7 @@ namespace Installerific.Logic.Helpers
 
         public PortableFileSystemAction(FileSystemAction action)
         {
-            Category = ProjectLogic.ႨႷ<object>(action.Category, 'Ĥ', 279);
+            Category = ProjectLogic.ConvertToString<object>(action.Category, 'Ĥ', 279);
             Source = action.Source;
             Destination = action.Destination;
         }

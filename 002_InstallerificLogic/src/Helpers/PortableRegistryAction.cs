@@ -8,9 +8,9 @@ namespace Installerific.Logic.Helpers
 
         public PortableRegistryAction(Installerific.Logic.Entities.RegistryAction action)
         {
-            Category = Installerific.Logic.ProjectLogic.ႨႷ<object>((object)action.Category, 'φ', 1013);
+            Category = Installerific.Logic.ProjectLogic.ConvertToString<object>(action.Category, 'φ', 1013);
             Location = action.Location;
-            ValueType = Installerific.Logic.ProjectLogic.ႨႷ<object>((object)action.ValueType, '\u038D', 958);
+            ValueType = Installerific.Logic.ProjectLogic.ConvertToString<object>(action.ValueType, '\u038D', 958);
             Value = action.Value;
         }
 

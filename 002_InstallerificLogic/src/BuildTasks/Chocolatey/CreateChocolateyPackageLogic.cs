@@ -310,7 +310,7 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴄ<T0>(T0 value, Newtonsoft.Json.Formatting formatting, char selector, char key) where T0 : class
+        internal static string SerializeObject<T0>(T0 value, Newtonsoft.Json.Formatting formatting, char selector, char key) where T0 : class
         {
             if ((selector ^ key) - 33 != 0)
             {

@@ -33,7 +33,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             var installInfo = Util.GetInstallDirectory(info);
 
-            var projects = WindowsInstall.FtpWindows.Ⴐ<string, string>(installInfo, CommonTasks.InitializeAppDirectory.Ⴍ(1L, null, 6, 1280300650), '͉', 874);
+            var projects = WindowsInstall.FtpWindows.GetFiles<string, string>(installInfo, CommonTasks.InitializeAppDirectory.Ⴍ(1L, null, 6, 1280300650), '͉', 874);
 
 
             foreach (var project in projects)
@@ -48,7 +48,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             var installInfo = Util.GetInstallDirectory(info);
 
-            if (SetupTargetFilesLogic.Ⴃ<string>(installInfo, '̠', 'Ϳ'))
+            if (SetupTargetFilesLogic.DirectoryExists<string>(installInfo, '̠', 'Ϳ'))
             {
                 //Some projects like web sites do not compile at all
                 //That causes this entire directory to be removed
@@ -58,7 +58,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 //And call all the sub projects and create the uninstall
                 //Then rename the projects to install, because the build process
                 //will always expect the project to be named "install"
-                WindowsInstall.RenameProjectToUninstall.Ⴐ<string>(installInfo, 298, 333);
+                WindowsInstall.RenameProjectToUninstall.DeleteDirectory<string>(installInfo, 298, 333);
             }
 
             Directory.CreateDirectory(installInfo);
@@ -68,7 +68,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         private void CompileInstall(ProjectInfo info, IBuildParms parms)
         {
             MsBuildRunner runner = new MsBuildRunner();
-            var projectFile = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(Util.GetBuildInstallDirectory(info), InitializeAppDirectory.Ⴍ(5L, null, 8, 1280300652), 813, 845), Defaults.Ⴍ(null, 7L, 0, 102438873), 250, 154);
+            var projectFile = WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(Util.GetBuildInstallDirectory(info), InitializeAppDirectory.Ⴍ(5L, null, 8, 1280300652), 813, 845), Defaults.Ⴍ(null, 7L, 0, 102438873), 250, 154);
             
             MsBuildParms parameters = new MsBuildParms()
             {

@@ -43,7 +43,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                                 continue;
                             }
                             CopyFolder(info, appDir, folder, parms);
-                            string json = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(appDir, folder.Name, 795, 891) as string;
+                            string json = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(appDir, folder.Name, 795, 891);
                             CopyChildFolders(info, folder.Id, json, parms);
                             break;
                         }
@@ -107,7 +107,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 //Copy each folder for this project
                 CopyFolder(info, appPath, folder, parms);
 
-                string folderPath = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(appPath, folder.Name, 226, 130) as string;
+                string folderPath = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(appPath, folder.Name, 226, 130);
 
                 //Check for any sub-folders
                 CopyChildFolders(info, folder.Id, folderPath, parms);
@@ -125,33 +125,33 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             }
             else
             {
-                targetPath = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(appPath, folder.Name, 719, 687) as string;
+                targetPath = Installerific.Logic.BuildTasks.WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(appPath, folder.Name, 719, 687);
                 targetPath = ReplaceTagLogic.ReplaceTags(info, targetPath);
             }
 
-            if (!SetupTargetFilesLogic.Ⴃ<string>(targetPath, 'Τ', 'ϻ'))
+            if (!SetupTargetFilesLogic.DirectoryExists<string>(targetPath, 'Τ', 'ϻ'))
             {
-                DigitalSigning.Ⴅ<string>(targetPath, 650, 727);
+                DigitalSigning.CreateDirectory<string>(targetPath, 650, 727);
             }
 
             foreach (TargetFile file in folder.Items)
             {
-                if (!SetupTargetFilesLogic.Ⴃ<string>(file.Path, 'e', ':'))
+                if (!SetupTargetFilesLogic.DirectoryExists<string>(file.Path, 'e', ':'))
                 {
                     if (parms != null)
                     {
-                        string message = (string)BuildChocolateyLogic.Ⴓ<string, object, object>(Defaults.Ⴍ(null, 2L, 5, 102437808), file.Path, folder.Name, 608, 'ȑ');
+                        string message = (string)BuildChocolateyLogic.Format<string, object, object>(Defaults.Ⴍ(null, 2L, 5, 102437808), file.Path, folder.Name, 608, 'ȑ');
                         parms.LogMessage(message);
                         parms.Results = message;
                     }
                     return;
                 }
 
-                if (MsBuildParms.ႠႨ<string, string>(file.Path, file.FileName, 'ɴ', 610).Length == 0)
+                if (MsBuildParms.GetFiles<string, string>(file.Path, file.FileName, 'ɴ', 610).Length == 0)
                 {
                     if (parms != null)
                     {
-                        string fileMessage = CopyProjectJson.Ⴓ<object, object, string, object>(SearchReplaceProject.Ⴓ(820536987, 12L, 1), file.FileName, file.Path, folder.Name, 186, '\u00AD') as string;
+                        string fileMessage = CopyProjectJson.Format<object, object, string, object>(SearchReplaceProject.Ⴓ(820536987, 12L, 1), file.FileName, file.Path, folder.Name, 186, '\u00AD') as string;
                         parms.LogMessage(fileMessage);
                         parms.Results = fileMessage;
                     }
@@ -174,19 +174,19 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴃ<T0>(T0 instance, char value, int start) where T0 : System.Text.RegularExpressions.Capture
+        internal static string GetValue<T0>(T0 instance, char value, int start) where T0 : System.Text.RegularExpressions.Capture
         {
             return instance.Value;
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static int Ⴍ<T0, T1>(T0 command, T1 args, System.Diagnostics.ProcessWindowStyle window, bool waitForProcess, int timeOut, short more) where T0 : class where T1 : class
+        internal static int Shell<T0, T1>(T0 command, T1 args, System.Diagnostics.ProcessWindowStyle window, bool waitForProcess, int timeOut, short more) where T0 : class where T1 : class
         {
             return KellermanSoftware.Common.ProcessUtil.Shell((string)(object)command, (string)(object)args, window, waitForProcess);
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴀ<T0, T1, T2>(T1 instance, T2 strKey, T0 strData, short rgbKey, char iArrayType) where T0 : class where T1 : KellermanSoftware.Common.RC4Encryption where T2 : class
+        internal static string Encrypt<T0, T1, T2>(T1 instance, T2 strKey, T0 strData, short rgbKey, char iArrayType) where T0 : class where T1 : KellermanSoftware.Common.RC4Encryption where T2 : class
         {
             return instance.Encrypt((string)(object)strKey, (string)(object)strData);
         }
@@ -196,7 +196,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         /// </summary>
         public static int RunProcess(string command, string arguments, System.Diagnostics.ProcessWindowStyle window, bool waitForProcess)
         {
-            return Ⴍ<string, string>(command, arguments, window, waitForProcess, 0, 0);
+            return Shell<string, string>(command, arguments, window, waitForProcess, 0, 0);
         }
     }
 }

@@ -40,7 +40,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static bool Ⴐ<T0>(T0 value, int selector, int key) where T0 : class
+        internal static bool IsNullOrEmpty<T0>(T0 value, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 67 != 0)
             {
@@ -51,7 +51,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static object Ⴓ<T0, T1, T2, T3>(T0 format, T1 arg0, T2 arg1, T3 arg2, int selector, char key) where T0 : class where T1 : class where T2 : class where T3 : class
+        internal static object Format<T0, T1, T2, T3>(T0 format, T1 arg0, T2 arg1, T3 arg2, int selector, char key) where T0 : class where T1 : class where T2 : class where T3 : class
         {
             if ((selector ^ key) - 23 != 0)
             {

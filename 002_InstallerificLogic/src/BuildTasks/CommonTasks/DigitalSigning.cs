@@ -95,7 +95,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static void Ⴅ<T0>(T0 directory, int selector, int key) where T0 : class
+        internal static void CreateDirectory<T0>(T0 directory, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 93 == 0)
             {

@@ -21,7 +21,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static int Ⴈ<T0>(T0 value, char selector, int key) where T0 : class
+        internal static int GetLength<T0>(T0 value, char selector, int key) where T0 : class
         {
             if ((selector ^ key) - 118 != 0)
             {

@@ -17,10 +17,10 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         public bool PerformTask(ProjectInfo info, IBuildParms parms)
         {
             var dir = Util.GetBuildInstallDirectory(info);
-            var file = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(dir, Defaults.Ⴍ(null, 0L, 3, 102437257), 413, 509);
+            var file = WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(dir, Defaults.Ⴍ(null, 0L, 3, 102437257), 413, 509);
 
 
-            var body = Defaults.Ⴈ<string>(file, 691, 716);
+            var body = Defaults.ReadAllText<string>(file, 691, 716);
 
             body = body.ReplaceTagValue(MsBuildParms.Ⴀ(2L, 8, typeof(GZipApp), 438029108), Defaults.Ⴍ(null, 15L, 4, 102437211), info.ProductName);
 

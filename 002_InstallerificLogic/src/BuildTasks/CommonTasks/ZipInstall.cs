@@ -34,7 +34,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static System.Collections.Generic.IEnumerable<string> Ⴍ<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
+        internal static System.Collections.Generic.IEnumerable<string> GetFiles<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
         {
             if ((selector ^ key) - 126 != 0)
             {

@@ -37,7 +37,7 @@ namespace Installerific.Logic.BuildTasks.Portable
 
         private static string QuickHelp(ProjectInfo info)
         {
-            var helpSource = Path.Combine(MsBuildRunner.Ⴓ(931, 'μ'), MsBuildParms.Ⴀ(10L, 3, typeof(global::Ⴍ.ႭႼ), 438028526));
+            var helpSource = Path.Combine(MsBuildRunner.GetBaseDirectory(931, 'μ'), MsBuildParms.Ⴀ(10L, 3, typeof(global::Ⴍ.ႭႼ), 438028526));
 
             var newGuid = Path.Combine(info.ProjectDirectory, Defaults.Ⴍ(null, 8L, 3, 102438078));
             FileUtil.CopyDirectory(helpSource, newGuid);

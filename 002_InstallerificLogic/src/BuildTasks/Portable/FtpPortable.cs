@@ -48,7 +48,7 @@ namespace Installerific.Logic.BuildTasks.Portable
             
             if (info.PortableInfo.FtpInfo.EnableSSL)
             {
-                Defaults.Ⴀ <FTP> ((FTP)ftpObj, true, '\u0379', 860);
+                Defaults.SetEnableSsl<FTP>((FTP)ftpObj, true, '\u0379', 860);
             }
 
             try
@@ -76,7 +76,7 @@ namespace Installerific.Logic.BuildTasks.Portable
         {
             _context.BuildParms.LogMessage(Defaults.Ⴍ(ver, 10L, 8, 102437428));
 
-            if (BuildTasks.CommonTasks.CopyProjectJson.Ⴐ<string>(_context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
+            if (BuildTasks.CommonTasks.CopyProjectJson.IsNullOrEmpty<string>(_context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
             {
                 _context.BuildParms.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535711, 1L, 3));
                 return;
@@ -95,7 +95,7 @@ namespace Installerific.Logic.BuildTasks.Portable
 
             var filePackageJson = WindowsInstall.CopyIconToUninstaller.Ⴍ<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
 
-            System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.Ⴄ<object>(obj, Formatting.Indented, '\u0378', '͙'));
+            System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.SerializeObject<object>(obj, Formatting.Indented, '\u0378', '͙'));
 
             return filePackageJson;
         }
@@ -103,8 +103,8 @@ namespace Installerific.Logic.BuildTasks.Portable
         private void UploadInstaller(ProjectInfo info, FTP ftpObj)
         {
             _context.BuildParms.LogMessage(MsBuildParms.Ⴀ(14L, 1, typeof(RenameProjectToUninstall), 438029612));
-            var content = ReplaceTagLogic.ReplaceTags(_context.Project, WindowsInstall.AppManifestLogic.Ⴗ<string, string, string>(_context.Project.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
-            var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
+            var content = ReplaceTagLogic.ReplaceTags(_context.Project, WindowsInstall.AppManifestLogic.Replace<string, string, string>(_context.Project.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
+            var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
 
             ftpObj.UploadFile(filePath, _context.Project.PortableInfo.FtpInfo.AppFtpPath);
         }
@@ -115,7 +115,7 @@ namespace Installerific.Logic.BuildTasks.Portable
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴄ<T>(T exception, int key1, int key2) where T : Exception
+        internal static string GetMessage<T>(T exception, int key1, int key2) where T : Exception
         {
             return exception.Message;
         }

@@ -39,7 +39,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴗ<T0, T1, T2>(T0 text, T1 oldValue, T2 newValue, int selector, int key) where T0 : class where T1 : class where T2 : class
+        internal static string Replace<T0, T1, T2>(T0 text, T1 oldValue, T2 newValue, int selector, int key) where T0 : class where T1 : class where T2 : class
         {
             if ((selector ^ key) - 118 != 0)
             {

@@ -34,7 +34,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴍ<T0, T1>(T0 first, T1 second, int selector, int key) where T0 : class where T1 : class
+        internal static string Combine<T0, T1>(T0 first, T1 second, int selector, int key) where T0 : class where T1 : class
         {
             if ((selector ^ key) - 96 != 0)
             {

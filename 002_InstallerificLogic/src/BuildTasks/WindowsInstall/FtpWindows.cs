@@ -67,7 +67,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static System.Collections.Generic.IEnumerable<string> Ⴐ<T0, T1>(T0 directory, T1 pattern, char selector, int key) where T0 : class where T1 : class
+        internal static System.Collections.Generic.IEnumerable<string> GetFiles<T0, T1>(T0 directory, T1 pattern, char selector, int key) where T0 : class where T1 : class
         {
             if ((selector ^ key) - 35 != 0)
             {

@@ -63,7 +63,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static void Ⴐ<T0>(T0 directory, int selector, int key) where T0 : class
+        internal static void DeleteDirectory<T0>(T0 directory, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 103 == 0)
             {
