@@ -16,7 +16,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             var directory = Util.GetBuildInstallDirectory(info);
 
-            DigitalSigning.DeleteFile(directory);
+            WindowsInstall.RenameProjectToUninstall.DeleteDirectory(directory);
 
             string sourceFolder;
 

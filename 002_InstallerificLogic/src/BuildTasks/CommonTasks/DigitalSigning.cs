@@ -76,30 +76,12 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
             return sample == 0;
         }
 
-        /// <summary>
-        /// Creates the directory the signed files are copied into
-        /// </summary>
-        public static void Sign(string directory)
-        {
-            Directory.CreateDirectory(directory);
-        }
-
-        public static void ApplySigning(string directory)
-        {
-            Sign(directory);
-        }
-
-        public static void DeleteFile(string directory)
-        {
-            RenameProjectToUninstall.Rename(directory);
-        }
-
         [System.Security.SecuritySafeCritical]
         internal static void CreateDirectory<T0>(T0 directory, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 93 == 0)
             {
-                Sign((string)(object)directory);
+                Directory.CreateDirectory((string)(object)directory);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.IO;
 using Installerific.Logic.BuildTasks.WindowsInstall;
 using Installerific.Logic.Entities;
 using KellermanSoftware.Common;
@@ -11,9 +12,9 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             var appDir = Util.GetAppDirectory(info);
 
-            RenameProjectToUninstall.Rename(appDir);
+            RenameProjectToUninstall.DeleteDirectory(appDir);
 
-            DigitalSigning.Sign(appDir);
+            Directory.CreateDirectory(appDir);
 
             return true;
         }

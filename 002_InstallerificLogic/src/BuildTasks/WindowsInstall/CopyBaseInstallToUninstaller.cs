@@ -17,9 +17,9 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             string baseInstallDirectory;
             var buildDirectory = Util.GetBuildUninstallDirectory(info);
 
-            RenameProjectToUninstall.ChangeProjectName(buildDirectory);
+            RenameProjectToUninstall.DeleteDirectory(buildDirectory);
 
-            DigitalSigning.ApplySigning(buildDirectory);
+            Directory.CreateDirectory(buildDirectory);
 
             if (string.IsNullOrEmpty(parms.OverrideBaseInstallDirectory))
             {

@@ -35,17 +35,12 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         /// <summary>
         /// Clears a build directory so that the files copied next start from nothing
         /// </summary>
-        public static void Rename(string directory)
+        public static void DeleteDirectory(string directory)
         {
             if (Directory.Exists(directory))
             {
                 Directory.Delete(directory, true);
             }
-        }
-
-        public static void ChangeProjectName(string directory)
-        {
-            Rename(directory);
         }
 
         [System.Security.SecuritySafeCritical]
@@ -67,7 +62,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         {
             if ((selector ^ key) - 103 == 0)
             {
-                Rename((string)(object)directory);
+                DeleteDirectory((string)(object)directory);
             }
         }
     }
