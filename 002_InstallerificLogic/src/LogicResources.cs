@@ -69,8 +69,7 @@ namespace Installerific.Logic
         {
             get
             {
-                string xx = ResourceManager.GetString("Starting control panel.", resourceCulture);
-                return xx;
+                return ResourceManager.GetString("Starting control panel.", resourceCulture);
             }
         }
 

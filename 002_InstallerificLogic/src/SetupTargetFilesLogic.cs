@@ -41,7 +41,7 @@ namespace Installerific.Logic
             {
                 var previousPath = AssemblyInfo.GetPathFromFilePath(previousExe);
                 var current = projTarget.Items.FirstOrDefault(item => RenameProjectToUninstall.IsEqual(item.Path, previousPath));
-                if (current as TargetFile != null) projTarget.Items.Remove(current as TargetFile);
+                if (current != null) projTarget.Items.Remove(current);
             }
 
             //Add the exe

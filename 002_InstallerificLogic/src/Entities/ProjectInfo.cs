@@ -391,16 +391,16 @@ namespace Installerific.Logic.Entities
             {
                 string badCharacters = new string(BadFileCharacters.Characters.ToArray()) + " ";
 
-                string z = ProjectName + @"_setup";
+                string fileName = ProjectName + @"_setup";
 
                 for (int j = 0; j < badCharacters.Length; j++)
                 {
-                    char zz = badCharacters[j];
+                    char badCharacter = badCharacters[j];
 
-                    z = z.Replace(zz.ToString(), string.Empty);
+                    fileName = fileName.Replace(badCharacter.ToString(), string.Empty);
                 }
 
-                return z + ".Installerific.json";
+                return fileName + ".Installerific.json";
             }
         }
 

@@ -16,9 +16,9 @@ namespace Installerific.Logic.Entities
         private string _shortcutType;
 
 
-        private bool v;
+        private bool _isDirty;
         [Browsable(false)]
-        public bool IsDirty { get => v; set => v = value; }
+        public bool IsDirty { get => _isDirty; set => _isDirty = value; }
 
         /// <summary>
         /// The Shortcut folder

@@ -62,18 +62,18 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 signtoolArgs = string.Format("sign /a /n \"{0}\" /p \"{1}\" \"{2}\"", info.BuildOptions.DigitalSigningKey, info.BuildOptions.DigitalSigningPassword, filePath);
             }
 
-            var sample = CopyApplicationFiles.RunProcess(signtoolPath, signtoolArgs, ProcessWindowStyle.Hidden, true);
+            var exitCode = CopyApplicationFiles.RunProcess(signtoolPath, signtoolArgs, ProcessWindowStyle.Hidden, true);
                
-            if (sample != 0)
+            if (exitCode != 0)
             {
                 var loggedArgs = string.IsNullOrEmpty(info.BuildOptions.DigitalSigningPassword)
                     ? signtoolArgs
                     : signtoolArgs.Replace(info.BuildOptions.DigitalSigningPassword, "********");
                 parms.LogMessage("! Signing code failed");
-                parms.Results = signtoolPath + " " + loggedArgs + " return code " + sample;
+                parms.Results = signtoolPath + " " + loggedArgs + " return code " + exitCode;
             }
 
-            return sample == 0;
+            return exitCode == 0;
         }
 
         [System.Security.SecuritySafeCritical]

@@ -27,7 +27,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 var filename = ReplaceTagLogic.ReplaceTags(info, Util.GetExecutableName(info) + BuildWindowsDefaults.ZipExtension);
 
                 //Save it
-                zipFile.Save(Path.Combine(dir, filename as string));
+                zipFile.Save(Path.Combine(dir, filename));
             }
 
             return true;

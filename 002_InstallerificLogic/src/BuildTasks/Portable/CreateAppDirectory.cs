@@ -158,8 +158,8 @@ namespace Installerific.Logic.BuildTasks.Portable
 
 				string chemaJson = Path.Combine( _bootstrapperDirectory, "portable_chema.json" );
 
-				var target = new JsonSerializerSettings() {NullValueHandling = NullValueHandling.Ignore};
-				var json = JsonConvert.SerializeObject( chema, Newtonsoft.Json.Formatting.Indented , target);
+				var settings = new JsonSerializerSettings() {NullValueHandling = NullValueHandling.Ignore};
+				var json = JsonConvert.SerializeObject( chema, Newtonsoft.Json.Formatting.Indented , settings);
 
 				File.WriteAllText( chemaJson, json );
 

@@ -21,10 +21,10 @@ namespace Installerific.Logic.BuildTasks.Portable
 
         public bool PerformTask(ProjectInfo info, IBuildParms parms)
         {
-            IDisposable ftpObj = null;
+            FTP ftpObj = null;
 
-            _context.BuildParms = (IBuildParms)parms;
-            _context.Project = (ProjectInfo)info;
+            _context.BuildParms = parms;
+            _context.Project = info;
 
             if (string.IsNullOrWhiteSpace(info.PortableInfo.FtpInfo.UserName))
             {
@@ -40,29 +40,29 @@ namespace Installerific.Logic.BuildTasks.Portable
 
             ftpObj = LibraryFactory.Ftp;
 #pragma warning disable 612
-            ((FTP)ftpObj).Host = info.PortableInfo.FtpInfo.Host;
+            ftpObj.Host = info.PortableInfo.FtpInfo.Host;
 #pragma warning restore 612
-            ((FTP)ftpObj).Username = info.PortableInfo.FtpInfo.UserName;
-            ((FTP)ftpObj).Password = info.PortableInfo.FtpInfo.Password;
-            ((FTP)ftpObj).CustomLogger += new FTP.CustomLoggerEventHandler(Ftp_CustomLogger);
+            ftpObj.Username = info.PortableInfo.FtpInfo.UserName;
+            ftpObj.Password = info.PortableInfo.FtpInfo.Password;
+            ftpObj.CustomLogger += new FTP.CustomLoggerEventHandler(Ftp_CustomLogger);
             
             if (info.PortableInfo.FtpInfo.EnableSSL)
             {
-                Defaults.SetEnableSsl<FTP>((FTP)ftpObj, true, '\u0379', 860);
+                Defaults.SetEnableSsl<FTP>(ftpObj, true, '\u0379', 860);
             }
 
             try
             {
-                ((FTP)ftpObj).Connect();
+                ftpObj.Connect();
 
-                UploadInstaller(info, (FTP)ftpObj);
+                UploadInstaller(info, ftpObj);
 
                 
                 var ver = CreateAutoUpdateFile();
 
-                UploadAutoUpdateFile((FTP)ftpObj, ver);
+                UploadAutoUpdateFile(ftpObj, ver);
 
-                ((FTP)ftpObj).Disconnect();
+                ftpObj.Disconnect();
             }
             finally
             {

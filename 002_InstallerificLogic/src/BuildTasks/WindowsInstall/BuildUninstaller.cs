@@ -14,12 +14,12 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
             BuildUninstallerLogic(info, parms);
             if (!string.IsNullOrEmpty(parms.Results)) return false;
             DeleteUnneededFiles(info, parms);
-            UpdateProgress(info, parms);
+            CopyApplicationConfigs(info, parms);
             return true;
         }
 
 
-        private void UpdateProgress(ProjectInfo info, IBuildParms parms)
+        private void CopyApplicationConfigs(ProjectInfo info, IBuildParms parms)
         {
             ConfigLogic.CopyApplicationConfigsToUninstall(Util.GetUninstallDirectory(info),
                 Util.GetAppDirectory(info));
