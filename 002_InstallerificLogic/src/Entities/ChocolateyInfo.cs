@@ -28,7 +28,7 @@ namespace Installerific.Logic.Entities
 
                 if (ChocolateyShortcuts != null)
                 {
-                    return GetbIsDirty(ChocolateyShortcuts);
+                    return HasDirtyShortcuts(ChocolateyShortcuts);
                 }
 
                 return false;
@@ -49,7 +49,7 @@ namespace Installerific.Logic.Entities
             }
         }
 
-        private bool GetbIsDirty(List<Shortcut> list)
+        private bool HasDirtyShortcuts(List<Shortcut> list)
         {
             var result = false;
 

@@ -76,12 +76,12 @@ namespace Installerific.Logic.Entities
         }
 
         //Determines whether any of the FileSystemActions are dirty
-        private bool AnyDirtyItems(List<FileSystemAction> sics)
+        private bool AnyDirtyItems(List<FileSystemAction> actions)
         {
             bool bRet = false;
 
-            foreach (FileSystemAction sic in sics)
-                if (sic.IsDirty == true)
+            foreach (FileSystemAction action in actions)
+                if (action.IsDirty == true)
                 {
                     bRet = true;
                     break;
