@@ -9,46 +9,46 @@ namespace Installerific.Logic
 {
     public class SetupShortcutsLogic
     {
-        private readonly CopyProjectJson.Ⴅ _project;
+        private readonly CopyProjectJson.ProjectHolder _project;
         private readonly string _previousExePath;
 
         public SetupShortcutsLogic(ProjectInfo info, string previousExe)
         {
-            _project = new CopyProjectJson.Ⴅ
+            _project = new CopyProjectJson.ProjectHolder
             {
-                Ⴗ = info
+                Info = info
             };
             _previousExePath = previousExe;
         }
 
         public void SetupShortcuts()
         {
-            _project.Ⴗ.EnsureChildren();
-            AddDefaultShortcuts(_project.Ⴗ.ChocolateyInfo.ChocolateyShortcuts);
-            AddDefaultShortcuts(_project.Ⴗ.WindowsInfo.WindowsShortcuts);
+            _project.Info.EnsureChildren();
+            AddDefaultShortcuts(_project.Info.ChocolateyInfo.ChocolateyShortcuts);
+            AddDefaultShortcuts(_project.Info.WindowsInfo.WindowsShortcuts);
         }
 
         private void AddDefaultShortcuts(List<Shortcut> shortcuts)
         {
-            if (!CopyProjectJson.Ⴐ<string>(_previousExePath, 498, 433))
+            if (!CopyProjectJson.IsNullOrEmpty<string>(_previousExePath, 498, 433))
             {
                 shortcuts.Clear();
             }
-            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 903, 'έ');
+            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 903, 'έ');
             shortcuts.Add(new Shortcut
             {
-                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.Desktop, 'ξ', 909),
-                Name = _project.Ⴗ.ProductName,
-                Description = _project.Ⴗ.ProductName,
+                ShortcutType = ProjectLogic.ConvertToString<object>(ShortcutType.Desktop, 'ξ', 909),
+                Name = _project.Info.ProductName,
+                Description = _project.Info.ProductName,
                 FilePath = icon,
                 IconPath = icon
             });
             shortcuts.Add(new Shortcut
             {
                 ShortcutFolder = GetShortcutFolder(),
-                ShortcutType = ProjectLogic.ႨႷ<object>(ShortcutType.StartMenu, 'Ά', 949),
-                Name = _project.Ⴗ.ProductName,
-                Description = _project.Ⴗ.ProductName,
+                ShortcutType = ProjectLogic.ConvertToString<object>(ShortcutType.StartMenu, 'Ά', 949),
+                Name = _project.Info.ProductName,
+                Description = _project.Info.ProductName,
                 FilePath = icon,
                 IconPath = icon
             });
@@ -57,27 +57,27 @@ namespace Installerific.Logic
 
         private string GetShortcutFolder()
         {
-            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.Author, 874, '́'), 725, '˹');
-            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.ProductName, 951, 'Μ'), 339, 'ſ');
-            return CopyProjectJson.Ⴐ<string>(authorName, 966, 901)
-                ? CopyProjectJson.Ⴐ<string>(productName, 200, 139)
+            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.Author, 874, '́'), 725, '˹');
+            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.ProductName, 951, 'Μ'), 339, 'ſ');
+            return CopyProjectJson.IsNullOrEmpty<string>(authorName, 966, 901)
+                ? CopyProjectJson.IsNullOrEmpty<string>(productName, 200, 139)
                     ? string.Empty
                     : productName
-                : CopyProjectJson.Ⴐ<string>(authorName, 836, 775) && !CopyProjectJson.Ⴐ<string>(productName, 771, 832)
-                    ? _project.Ⴗ.ProductName
-                    : !CopyProjectJson.Ⴐ<string>(authorName, 944, 1011)
-                        ? CopyProjectJson.Ⴐ<string>(productName, 632, 571)
-                            ? _project.Ⴗ.Author
+                : CopyProjectJson.IsNullOrEmpty<string>(authorName, 836, 775) && !CopyProjectJson.IsNullOrEmpty<string>(productName, 771, 832)
+                    ? _project.Info.ProductName
+                    : !CopyProjectJson.IsNullOrEmpty<string>(authorName, 944, 1011)
+                        ? CopyProjectJson.IsNullOrEmpty<string>(productName, 632, 571)
+                            ? _project.Info.Author
                             : productName
-                        : _project.Ⴗ.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
+                        : _project.Info.Author == InitializeAppDirectory.Ⴍ(1L, null, 6, 1280299046)
                             ? productName
                             : authorName + SearchReplaceProject.Ⴓ(820537020, 6L, 4) + productName;
         }
 
         private void AddExeShortcuts(List<Shortcut> shortcuts)
         {
-            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Ⴗ.EXELocation, 996, 'ώ');
-            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Ⴗ.EXELocation, 798, '̭');
+            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 996, 'ώ');
+            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Info.EXELocation, 798, '̭');
             string[] searchPatterns =
             {
                 Defaults.Ⴍ(null, 6L, 3, 102440871),
@@ -87,7 +87,7 @@ namespace Installerific.Logic
             List<string> matches = new List<string>();
             foreach (string searchPattern in searchPatterns)
             {
-                matches.AddRange(ZipInstall.Ⴍ<string, string>(exeFolder, searchPattern, SearchOption.AllDirectories, 178, 204));
+                matches.AddRange(ZipInstall.GetFiles<string, string>(exeFolder, searchPattern, SearchOption.AllDirectories, 178, 204));
             }
             foreach (string match in matches)
             {
@@ -98,7 +98,7 @@ namespace Installerific.Logic
                      !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
                 {
                     string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');
-                    string relativePath = ProjectLogic.ႨႳ<string>(match, GatherFileStatistics.Ⴈ<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
+                    string relativePath = ProjectLogic.Substring<string>(match, GatherFileStatistics.GetLength<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
                     shortcuts.Add(new Shortcut
                     {
                         ShortcutFolder = GetShortcutFolder(),
@@ -118,13 +118,13 @@ namespace Installerific.Logic
             CopyBaseInstallToUninstaller.Ⴀ();
         }
 
-        internal sealed class Ⴀ
+        internal sealed class ChemaValues
         {
-            internal global::Ⴍ.PortableLauncherParameters Ⴅ;
+            internal Helpers.PortableLauncherParameters LauncherParameters;
 
-            internal List<global::Ⴍ.PortableFileSystemAction> Ⴐ;
+            internal List<Helpers.PortableFileSystemAction> FileSystemActions;
 
-            internal List<Helpers.PortableRegistryAction> Ⴈ;
+            internal List<Helpers.PortableRegistryAction> RegistryActions;
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Installerific.Logic
             {
                 var previousPath = AssemblyInfo.GetPathFromFilePath(previousExe);
                 var current = projTarget.Items.FirstOrDefault(item => RenameProjectToUninstall.IsEqual(item.Path, previousPath));
-                if (current as TargetFile != null) projTarget.Items.Remove(current as TargetFile);
+                if (current != null) projTarget.Items.Remove(current);
             }
 
             //Add the exe
@@ -75,7 +75,7 @@ namespace Installerific.Logic
 
 
         [System.Security.SecuritySafeCritical]
-        internal static bool Ⴃ<T0>(T0 directory, char selector, char key) where T0 : class
+        internal static bool DirectoryExists<T0>(T0 directory, char selector, char key) where T0 : class
         {
             if ((selector ^ key) - 95 != 0)
             {

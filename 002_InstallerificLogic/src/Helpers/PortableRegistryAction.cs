@@ -4,13 +4,13 @@ namespace Installerific.Logic.Helpers
     {
         private string location;
         private string entryValue;
-        private Installerific.Logic.BuildTasks.CommonTasks.DigitalSigning.Ⴄ details;
+        private Installerific.Logic.BuildTasks.CommonTasks.DigitalSigning.RegistryActionDetails details;
 
         public PortableRegistryAction(Installerific.Logic.Entities.RegistryAction action)
         {
-            Category = Installerific.Logic.ProjectLogic.ႨႷ<object>((object)action.Category, 'φ', 1013);
+            Category = Installerific.Logic.ProjectLogic.ConvertToString<object>(action.Category, 'φ', 1013);
             Location = action.Location;
-            ValueType = Installerific.Logic.ProjectLogic.ႨႷ<object>((object)action.ValueType, '\u038D', 958);
+            ValueType = Installerific.Logic.ProjectLogic.ConvertToString<object>(action.ValueType, '\u038D', 958);
             Value = action.Value;
         }
 
@@ -24,11 +24,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return details.Ⴀ;
+                return details.Category;
             }
             set
             {
-                details.Ⴀ = value;
+                details.Category = value;
             }
         }
 
@@ -48,11 +48,11 @@ namespace Installerific.Logic.Helpers
         {
             get
             {
-                return details.Ⴍ;
+                return details.ValueType;
             }
             set
             {
-                details.Ⴍ = value;
+                details.ValueType = value;
             }
         }
 

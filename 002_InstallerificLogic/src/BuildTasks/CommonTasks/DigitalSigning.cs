@@ -62,52 +62,34 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 signtoolArgs = string.Format("sign /a /n \"{0}\" /p \"{1}\" \"{2}\"", info.BuildOptions.DigitalSigningKey, info.BuildOptions.DigitalSigningPassword, filePath);
             }
 
-            var sample = CopyApplicationFiles.RunProcess(signtoolPath, signtoolArgs, ProcessWindowStyle.Hidden, true);
+            var exitCode = CopyApplicationFiles.RunProcess(signtoolPath, signtoolArgs, ProcessWindowStyle.Hidden, true);
                
-            if (sample != 0)
+            if (exitCode != 0)
             {
                 var loggedArgs = string.IsNullOrEmpty(info.BuildOptions.DigitalSigningPassword)
                     ? signtoolArgs
                     : signtoolArgs.Replace(info.BuildOptions.DigitalSigningPassword, "********");
                 parms.LogMessage("! Signing code failed");
-                parms.Results = signtoolPath + " " + loggedArgs + " return code " + sample;
+                parms.Results = signtoolPath + " " + loggedArgs + " return code " + exitCode;
             }
 
-            return sample == 0;
-        }
-
-        /// <summary>
-        /// Creates the directory the signed files are copied into
-        /// </summary>
-        public static void Sign(string directory)
-        {
-            Directory.CreateDirectory(directory);
-        }
-
-        public static void ApplySigning(string directory)
-        {
-            Sign(directory);
-        }
-
-        public static void DeleteFile(string directory)
-        {
-            RenameProjectToUninstall.Rename(directory);
+            return exitCode == 0;
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static void Ⴅ<T0>(T0 directory, int selector, int key) where T0 : class
+        internal static void CreateDirectory<T0>(T0 directory, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 93 == 0)
             {
-                Sign((string)(object)directory);
+                Directory.CreateDirectory((string)(object)directory);
             }
         }
 
-        internal struct Ⴄ
+        internal struct RegistryActionDetails
         {
-            internal string Ⴀ;
+            internal string Category;
 
-            internal string Ⴍ;
+            internal string ValueType;
         }
     }
 }

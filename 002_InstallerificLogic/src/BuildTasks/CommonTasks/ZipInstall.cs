@@ -27,14 +27,14 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                 var filename = ReplaceTagLogic.ReplaceTags(info, Util.GetExecutableName(info) + BuildWindowsDefaults.ZipExtension);
 
                 //Save it
-                zipFile.Save(Path.Combine(dir, filename as string));
+                zipFile.Save(Path.Combine(dir, filename));
             }
 
             return true;
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static System.Collections.Generic.IEnumerable<string> Ⴍ<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
+        internal static System.Collections.Generic.IEnumerable<string> GetFiles<T0, T1>(T0 directory, T1 pattern, SearchOption option, int selector, int key) where T0 : class where T1 : class
         {
             if ((selector ^ key) - 126 != 0)
             {

@@ -5,7 +5,6 @@ using System.IO;
 using KellermanSoftware.ConfigHelper;
 using Installerific.Logic.Entities;
 using Installerific.Logic.Helpers;
-using Ⴍ;
 using Newtonsoft.Json;
 
 namespace Installerific.Logic.BuildTasks.Portable
@@ -159,8 +158,8 @@ namespace Installerific.Logic.BuildTasks.Portable
 
 				string chemaJson = Path.Combine( _bootstrapperDirectory, "portable_chema.json" );
 
-				var target = new JsonSerializerSettings() {NullValueHandling = NullValueHandling.Ignore};
-				var json = JsonConvert.SerializeObject( chema, Newtonsoft.Json.Formatting.Indented , target);
+				var settings = new JsonSerializerSettings() {NullValueHandling = NullValueHandling.Ignore};
+				var json = JsonConvert.SerializeObject( chema, Newtonsoft.Json.Formatting.Indented , settings);
 
 				File.WriteAllText( chemaJson, json );
 

@@ -21,10 +21,10 @@ namespace Installerific.Logic.BuildTasks.Portable
 
         public bool PerformTask(ProjectInfo info, IBuildParms parms)
         {
-            IDisposable ftpObj = null;
+            FTP ftpObj = null;
 
-            _context.BuildParms = (IBuildParms)parms;
-            _context.Project = (ProjectInfo)info;
+            _context.BuildParms = parms;
+            _context.Project = info;
 
             if (string.IsNullOrWhiteSpace(info.PortableInfo.FtpInfo.UserName))
             {
@@ -40,29 +40,29 @@ namespace Installerific.Logic.BuildTasks.Portable
 
             ftpObj = LibraryFactory.Ftp;
 #pragma warning disable 612
-            ((FTP)ftpObj).Host = info.PortableInfo.FtpInfo.Host;
+            ftpObj.Host = info.PortableInfo.FtpInfo.Host;
 #pragma warning restore 612
-            ((FTP)ftpObj).Username = info.PortableInfo.FtpInfo.UserName;
-            ((FTP)ftpObj).Password = info.PortableInfo.FtpInfo.Password;
-            ((FTP)ftpObj).CustomLogger += new FTP.CustomLoggerEventHandler(Ftp_CustomLogger);
+            ftpObj.Username = info.PortableInfo.FtpInfo.UserName;
+            ftpObj.Password = info.PortableInfo.FtpInfo.Password;
+            ftpObj.CustomLogger += new FTP.CustomLoggerEventHandler(Ftp_CustomLogger);
             
             if (info.PortableInfo.FtpInfo.EnableSSL)
             {
-                Defaults.Ⴀ <FTP> ((FTP)ftpObj, true, '\u0379', 860);
+                Defaults.SetEnableSsl<FTP>(ftpObj, true, '\u0379', 860);
             }
 
             try
             {
-                ((FTP)ftpObj).Connect();
+                ftpObj.Connect();
 
-                UploadInstaller(info, (FTP)ftpObj);
+                UploadInstaller(info, ftpObj);
 
                 
                 var ver = CreateAutoUpdateFile();
 
-                UploadAutoUpdateFile((FTP)ftpObj, ver);
+                UploadAutoUpdateFile(ftpObj, ver);
 
-                ((FTP)ftpObj).Disconnect();
+                ftpObj.Disconnect();
             }
             finally
             {
@@ -76,7 +76,7 @@ namespace Installerific.Logic.BuildTasks.Portable
         {
             _context.BuildParms.LogMessage(Defaults.Ⴍ(ver, 10L, 8, 102437428));
 
-            if (BuildTasks.CommonTasks.CopyProjectJson.Ⴐ<string>(_context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
+            if (BuildTasks.CommonTasks.CopyProjectJson.IsNullOrEmpty<string>(_context.Project.PortableInfo.FtpInfo.AutoUpdateFtpPath, 519, 580))
             {
                 _context.BuildParms.LogMessage(BuildTasks.CommonTasks.SearchReplaceProject.Ⴓ(820535711, 1L, 3));
                 return;
@@ -95,7 +95,7 @@ namespace Installerific.Logic.BuildTasks.Portable
 
             var filePackageJson = WindowsInstall.CopyIconToUninstaller.Ⴍ<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
 
-            System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.Ⴄ<object>(obj, Formatting.Indented, '\u0378', '͙'));
+            System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.SerializeObject<object>(obj, Formatting.Indented, '\u0378', '͙'));
 
             return filePackageJson;
         }
@@ -103,8 +103,8 @@ namespace Installerific.Logic.BuildTasks.Portable
         private void UploadInstaller(ProjectInfo info, FTP ftpObj)
         {
             _context.BuildParms.LogMessage(MsBuildParms.Ⴀ(14L, 1, typeof(RenameProjectToUninstall), 438029612));
-            var content = ReplaceTagLogic.ReplaceTags(_context.Project, WindowsInstall.AppManifestLogic.Ⴗ<string, string, string>(_context.Project.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
-            var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Ⴍ<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
+            var content = ReplaceTagLogic.ReplaceTags(_context.Project, WindowsInstall.AppManifestLogic.Replace<string, string, string>(_context.Project.PortableInfo.PortableInstallationExecutableName, MsBuildParms.Ⴀ(9L, 0, typeof(ChocolateyUtil), 438029604), Defaults.Ⴍ(null, 13L, 6, 102438627), 345, 303));
+            var filePath = WindowsInstall.CopyJsonFilesToUninstaller.Combine<string, string>(Util.GetInstallDirectory(info), content, 373, 277);
 
             ftpObj.UploadFile(filePath, _context.Project.PortableInfo.FtpInfo.AppFtpPath);
         }
@@ -115,11 +115,11 @@ namespace Installerific.Logic.BuildTasks.Portable
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴄ<T>(T exception, int key1, int key2) where T : Exception
+        internal static string GetMessage<T>(T exception, int key1, int key2) where T : Exception
         {
             return exception.Message;
         }
 
-        private Ⴍ.PortableLauncherParameters.BuildContext _context = new Ⴍ.PortableLauncherParameters.BuildContext();
+        private Helpers.PortableLauncherParameters.BuildContext _context = new Helpers.PortableLauncherParameters.BuildContext();
     }
 }

@@ -35,17 +35,12 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         /// <summary>
         /// Clears a build directory so that the files copied next start from nothing
         /// </summary>
-        public static void Rename(string directory)
+        public static void DeleteDirectory(string directory)
         {
             if (Directory.Exists(directory))
             {
                 Directory.Delete(directory, true);
             }
-        }
-
-        public static void ChangeProjectName(string directory)
-        {
-            Rename(directory);
         }
 
         [System.Security.SecuritySafeCritical]
@@ -63,11 +58,11 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static void Ⴐ<T0>(T0 directory, int selector, int key) where T0 : class
+        internal static void DeleteDirectory<T0>(T0 directory, int selector, int key) where T0 : class
         {
             if ((selector ^ key) - 103 == 0)
             {
-                Rename((string)(object)directory);
+                DeleteDirectory((string)(object)directory);
             }
         }
     }

@@ -3,7 +3,7 @@ using Installerific.Logic.BuildTasks.CommonTasks;
 using Installerific.Logic.Entities;
 using System.Text.RegularExpressions;
 
-namespace Ⴍ
+namespace Installerific.Logic.Helpers
 {
     internal sealed class PortableFileSystemAction
     {
@@ -11,19 +11,19 @@ namespace Ⴍ
 
         private string _destination;
 
-        private SearchReplaceProject.ႳႭ _category = new SearchReplaceProject.ႳႭ();
+        private SearchReplaceProject.TextHolder _category = new SearchReplaceProject.TextHolder();
 
         public PortableFileSystemAction(FileSystemAction action)
         {
-            Category = ProjectLogic.ႨႷ<object>(action.Category, 'Ĥ', 279);
+            Category = ProjectLogic.ConvertToString<object>(action.Category, 'Ĥ', 279);
             Source = action.Source;
             Destination = action.Destination;
         }
 
         public string Category
         {
-            get => _category.Ⴓ;
-            set => _category.Ⴓ = value;
+            get => _category.Text;
+            set => _category.Text = value;
         }
 
         public string Source
