@@ -49,7 +49,7 @@ namespace Installerific.Logic
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static bool Ⴄ<T0, T1>(T0 first, T1 second, char selector, int key) where T0 : class where T1 : class
+        internal static bool CompareStrings<T0, T1>(T0 first, T1 second, char selector, int key) where T0 : class where T1 : class
         {
             switch ((selector ^ key) - 74)
             {

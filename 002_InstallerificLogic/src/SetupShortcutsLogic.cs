@@ -34,7 +34,7 @@ namespace Installerific.Logic
             {
                 shortcuts.Clear();
             }
-            string icon = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 903, 'έ');
+            string icon = CopyIconToUninstaller.TransformPath<string>(_project.Info.EXELocation, 903, 'έ');
             shortcuts.Add(new Shortcut
             {
                 ShortcutType = ProjectLogic.ConvertToString<object>(ShortcutType.Desktop, 'ξ', 909),
@@ -57,8 +57,8 @@ namespace Installerific.Logic
 
         private string GetShortcutFolder()
         {
-            string authorName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.Author, 874, '́'), 725, '˹');
-            string productName = CopyIconToUninstaller.Ⴍ<string>(CopyIconToUninstaller.Ⴍ<string>(_project.Info.ProductName, 951, 'Μ'), 339, 'ſ');
+            string authorName = CopyIconToUninstaller.TransformPath<string>(CopyIconToUninstaller.TransformPath<string>(_project.Info.Author, 874, '́'), 725, '˹');
+            string productName = CopyIconToUninstaller.TransformPath<string>(CopyIconToUninstaller.TransformPath<string>(_project.Info.ProductName, 951, 'Μ'), 339, 'ſ');
             return CopyProjectJson.IsNullOrEmpty<string>(authorName, 966, 901)
                 ? CopyProjectJson.IsNullOrEmpty<string>(productName, 200, 139)
                     ? string.Empty
@@ -76,8 +76,8 @@ namespace Installerific.Logic
 
         private void AddExeShortcuts(List<Shortcut> shortcuts)
         {
-            string mainExe = CopyIconToUninstaller.Ⴍ<string>(_project.Info.EXELocation, 996, 'ώ');
-            string exeFolder = PushChocolateyPackageLogic.Ⴄ<string>(_project.Info.EXELocation, 798, '̭');
+            string mainExe = CopyIconToUninstaller.TransformPath<string>(_project.Info.EXELocation, 996, 'ώ');
+            string exeFolder = PushChocolateyPackageLogic.GetPathPart<string>(_project.Info.EXELocation, 798, '̭');
             string[] searchPatterns =
             {
                 Defaults.Ⴍ(null, 6L, 3, 102440871),
@@ -91,13 +91,13 @@ namespace Installerific.Logic
             }
             foreach (string match in matches)
             {
-                string matchingExeLocation = CopyIconToUninstaller.Ⴍ<string>(match, 383, 'ŕ');
+                string matchingExeLocation = CopyIconToUninstaller.TransformPath<string>(match, 383, 'ŕ');
                 //Filter our results
-                if (!RenameProjectToUninstall.Ⴃ<string, string>(matchingExeLocation, mainExe, 42, '_') &&
-                    (!RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
-                     !BuildWindowsLogic.Ⴄ<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
+                if (!RenameProjectToUninstall.CompareStrings<string, string>(matchingExeLocation, mainExe, 42, '_') &&
+                    (!RenameProjectToUninstall.CompareStrings<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(matchingExeLocation, 634, 'ȧ'), MsBuildParms.Ⴀ(4L, 8, typeof(Util), 438027527), 947, 'υ') ||
+                     !BuildWindowsLogic.CompareStrings<string, string>(matchingExeLocation, MsBuildParms.Ⴀ(1L, 8, typeof(LogicResources), 438029612), 'Œ', 281)))
                 {
-                    string name = CopyIconToUninstaller.Ⴍ<string>(PushChocolateyPackageLogic.Ⴄ<string>(match, 348, 'ũ'), 239, 'Ã');
+                    string name = CopyIconToUninstaller.TransformPath<string>(PushChocolateyPackageLogic.GetPathPart<string>(match, 348, 'ũ'), 239, 'Ã');
                     string relativePath = ProjectLogic.Substring<string>(match, GatherFileStatistics.GetLength<string>(exeFolder, 'Ɯ', 490) + 1, 655, 707);
                     shortcuts.Add(new Shortcut
                     {

@@ -28,7 +28,7 @@ namespace Installerific.Logic.Entities
             get => _shorcutFolder;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_shorcutFolder, value, 'ʋ', 705))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_shorcutFolder, value, 'ʋ', 705))
                 {
                     IsDirty = true;
                 }
@@ -45,7 +45,7 @@ namespace Installerific.Logic.Entities
             get => _shortcutType;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_shortcutType, value, ',', 102))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_shortcutType, value, ',', 102))
                 {
                     IsDirty = true;
                 }
@@ -59,7 +59,7 @@ namespace Installerific.Logic.Entities
             get => _name;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_name, value, 'ɩ', 547))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_name, value, 'ɩ', 547))
                 {
                     IsDirty = true;
                 }
@@ -73,7 +73,7 @@ namespace Installerific.Logic.Entities
             get => _description;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_description, value, 'ǿ', 437))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_description, value, 'ǿ', 437))
                 {
                     IsDirty = true;
                 }
@@ -87,7 +87,7 @@ namespace Installerific.Logic.Entities
             get => _filePath;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_filePath, value, 'Ė', 348))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_filePath, value, 'Ė', 348))
                 {
                     IsDirty = true;
                 }
@@ -96,6 +96,6 @@ namespace Installerific.Logic.Entities
             }
         }
 
-        public string IconPath { get => _iconPath; set { if (BuildWindowsLogic.Ⴄ<string, string>(_iconPath, value, 'Ǩ', 418)) { IsDirty = true; }  _iconPath = value; } }
+        public string IconPath { get => _iconPath; set { if (BuildWindowsLogic.CompareStrings<string, string>(_iconPath, value, 'Ǩ', 418)) { IsDirty = true; }  _iconPath = value; } }
     }
 }

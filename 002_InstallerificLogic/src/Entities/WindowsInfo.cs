@@ -79,12 +79,12 @@ namespace Installerific.Logic.Entities
 
         public List<Shortcut> WindowsShortcuts { get => _windowsShortcuts; set => _windowsShortcuts = value; }
 
-        public string WindowsApplicationID { get => _windowsApplicationID; set { if (BuildWindowsLogic.Ⴄ<string, string>(_windowsApplicationID, value, '͆', 780)) { IsDirty = true; } _windowsApplicationID = value; } }
+        public string WindowsApplicationID { get => _windowsApplicationID; set { if (BuildWindowsLogic.CompareStrings<string, string>(_windowsApplicationID, value, '͆', 780)) { IsDirty = true; } _windowsApplicationID = value; } }
 
         /// <summary>
         /// Name of the Windows installation file (.exe)
         /// </summary>
-        public string WindowsInstallationExecutableName { get => _windowsInstallationExecutableName; set { if (BuildWindowsLogic.Ⴄ<string, string>(_windowsInstallationExecutableName, value, '͘', 786)) { IsDirty = true; } _windowsInstallationExecutableName = value; } }
+        public string WindowsInstallationExecutableName { get => _windowsInstallationExecutableName; set { if (BuildWindowsLogic.CompareStrings<string, string>(_windowsInstallationExecutableName, value, '͘', 786)) { IsDirty = true; } _windowsInstallationExecutableName = value; } }
 
         /// <summary>
         /// Web Site with contact information 
@@ -94,7 +94,7 @@ namespace Installerific.Logic.Entities
             get => _contact;
             set
             {
-                if (BuildWindowsLogic.Ⴄ<string, string>(_contact, value, '\u0017', 93))
+                if (BuildWindowsLogic.CompareStrings<string, string>(_contact, value, '\u0017', 93))
                 {
                     IsDirty = true;
                 }

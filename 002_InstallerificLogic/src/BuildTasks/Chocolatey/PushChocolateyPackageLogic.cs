@@ -31,7 +31,7 @@ namespace Installerific.Logic.BuildTasks.Chocolatey
 
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴄ<T0>(T0 path, int selector, char key) where T0 : class
+        internal static string GetPathPart<T0>(T0 path, int selector, char key) where T0 : class
         {
             switch ((selector ^ key) - 51)
             {

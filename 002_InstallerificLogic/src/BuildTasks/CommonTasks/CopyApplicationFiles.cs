@@ -33,12 +33,12 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                                 continue;
                             }
                             TargetFolder parentFolder = info.TargetFolders.First(x => x.Id == folder.Parent.Value);
-                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(parentFolder.Name, InitializeAppDirectory.Ⴍ(6L, null, 6, 1280300238), 908, 'Ϲ'))
+                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(parentFolder.Name, InitializeAppDirectory.Ⴍ(6L, null, 6, 1280300238), 908, 'Ϲ'))
                             {
                                 continue;
                             }
-                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 614, 'Ȼ'), SearchReplaceProject.Ⴓ(820536978, 15L, 5), 401, 'Ǥ')
-                                && !Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 508, 'ơ'), SearchReplaceProject.Ⴓ(820536978, 8L, 3), 114, '\u0007'))
+                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 614, 'Ȼ'), SearchReplaceProject.Ⴓ(820536978, 15L, 5), 401, 'Ǥ')
+                                && !Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(Installerific.Logic.Helpers.PortableAutoUpdateInfo.TransformString<string>(folder.Name, 508, 'ơ'), SearchReplaceProject.Ⴓ(820536978, 8L, 3), 114, '\u0007'))
                             {
                                 continue;
                             }
@@ -53,7 +53,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                             {
                                 continue;
                             }
-                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(folder.Name, SearchReplaceProject.Ⴓ(820536965, 10L, 1), 737, 'ʔ'))
+                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(folder.Name, SearchReplaceProject.Ⴓ(820536965, 10L, 1), 737, 'ʔ'))
                             {
                                 continue;
                             }
@@ -67,7 +67,7 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
                             {
                                 continue;
                             }
-                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(folder.Name, Defaults.Ⴍ(null, 8L, 1, 102437771), 377, 'Č'))
+                            if (!Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(folder.Name, Defaults.Ⴍ(null, 8L, 1, 102437771), 377, 'Č'))
                             {
                                 continue;
                             }
@@ -118,8 +118,8 @@ namespace Installerific.Logic.BuildTasks.CommonTasks
         {
             string targetPath;
 
-            if (Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(folder.Name, SearchReplaceProject.Ⴓ(820536963, 3L, 7), 967, 'β')
-                || Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.Ⴃ<string, string>(folder.Name, Defaults.Ⴍ(appPath, 14L, 0, 102437770), 304, 'Ņ'))
+            if (Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(folder.Name, SearchReplaceProject.Ⴓ(820536963, 3L, 7), 967, 'β')
+                || Installerific.Logic.BuildTasks.WindowsInstall.RenameProjectToUninstall.CompareStrings<string, string>(folder.Name, Defaults.Ⴍ(appPath, 14L, 0, 102437770), 304, 'Ņ'))
             {
                 targetPath = appPath;
             }

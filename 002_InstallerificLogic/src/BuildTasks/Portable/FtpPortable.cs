@@ -93,7 +93,7 @@ namespace Installerific.Logic.BuildTasks.Portable
             obj.DownloadUrl = _context.Project.PortableInfo.PortableDownloadUrl;
             obj.FileVersion = _context.Project.FileVersion;
 
-            var filePackageJson = WindowsInstall.CopyIconToUninstaller.Ⴍ<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
+            var filePackageJson = WindowsInstall.CopyIconToUninstaller.TransformPath<string>(MsBuildParms.Ⴀ(13L, 3, typeof(WizardInfo), 438028882), 765, '˔');
 
             System.IO.File.WriteAllText(filePackageJson, CreateChocolateyPackageLogic.SerializeObject<object>(obj, Formatting.Indented, '\u0378', '͙'));
 

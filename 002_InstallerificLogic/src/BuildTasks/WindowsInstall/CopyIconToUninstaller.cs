@@ -27,7 +27,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static string Ⴍ<T0>(T0 value, int selector, char key) where T0 : class
+        internal static string TransformPath<T0>(T0 value, int selector, char key) where T0 : class
         {
             string text = (string)(object)value;
             switch ((selector ^ key) - 41)

@@ -44,7 +44,7 @@ namespace Installerific.Logic.BuildTasks.WindowsInstall
         }
 
         [System.Security.SecuritySafeCritical]
-        internal static bool Ⴃ<T0, T1>(T0 first, T1 second, int selector, char key) where T0 : class where T1 : class
+        internal static bool CompareStrings<T0, T1>(T0 first, T1 second, int selector, char key) where T0 : class where T1 : class
         {
             switch ((selector ^ key) - 117)
             {
